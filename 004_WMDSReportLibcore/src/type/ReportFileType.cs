@@ -1,0 +1,11 @@
+namespace WMDSReportLib.core.type
+{
+    /// <summary>
+    /// Output format chosen for a report.
+    /// </summary>
+    public enum ReportFileType
+    {
+        PDF,
+        Excel
+    }
+}
