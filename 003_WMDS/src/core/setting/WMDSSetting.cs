@@ -387,12 +387,12 @@ namespace WMDS.core.setting
         
         [Category("WIFI Barcode")]
         [DisplayName("Security Type")]
-        [DefaultValueEx(WiFiSecurityType.SecurityType_WAP2PSK)]
+        [DefaultValueEx(WiFiSecurityType.WPA2_Personal)]
         public WiFiSecurityType WiFiBarcodeSecurityType { get; set; }
         
         [Category("WIFI Barcode")]
         [DisplayName("Encryption Type")]
-        [DefaultValueEx(WiFiEncryptionType.WiFiEncryptionType_AES)]
+        [DefaultValueEx(WiFiEncryptionType.AES)]
         public WiFiEncryptionType WiFiBarcodeEncryptionType { get; set; }
         
         [Category("WIFI Barcode")]

@@ -100,14 +100,15 @@ namespace DorriLor.commons.help.file.attribut
     }
 
     /// <summary>
-    /// Allows string, int or bool defaults; the value comes back as object, so callers cast it to
-    /// the property's type.
+    /// Allows string, int, bool or enum defaults; the value comes back as object, so callers cast it
+    /// to the property's type.
     /// </summary>
     public class DefaultValueEx : AbstractCustomAttribute
     {
         public DefaultValueEx(string value) : base(value) { }
         public DefaultValueEx(int value) : base(value) { }
         public DefaultValueEx(bool value) : base(value) { }
+        public DefaultValueEx(object value) : base(value) { }
     }
 
     public class DescriptionEx : AbstractCustomAttribute
