@@ -39,7 +39,7 @@ namespace WMDSReportLib.core.help
         {
             try
             {
-                return new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, nFontSize, nFontStyle);
+                return new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, nFontSize, nFontStyle);
             }
             catch (Exception)
             {

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
 
 namespace WMDSReportLib.core.help
 {
@@ -41,7 +41,7 @@ namespace WMDSReportLib.core.help
                 return null;
             }
             // The image file is read at render time, so a missing file is not reported here.
-            var image = new Image(imagePath);
+            var image = new Image { Source = PdfSetupHelper.ImageFromFile(imagePath) };
             image.Width = Unit.FromPoint(widthPt);
             // Only the width is set; the height follows the image's aspect ratio.
             image.LockAspectRatio = true;

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using System;
 using System.Linq;
 
@@ -10,7 +10,7 @@ namespace WMDSReportLib.core.help
     /// </summary>
     public class MigraTable
     {
-        public MigraDoc.DocumentObjectModel.Tables.Table Table { get; }
+        public MigraDocCore.DocumentObjectModel.Tables.Table Table { get; }
 
         /// <summary>
         /// Columns are sized by each weight's share of the total, e.g. weights 1,1,2 on 400pt give
@@ -19,7 +19,7 @@ namespace WMDSReportLib.core.help
         /// </summary>
         public MigraTable(float[] columnWeights, Unit usableWidth)
         {
-            Table = new MigraDoc.DocumentObjectModel.Tables.Table();
+            Table = new MigraDocCore.DocumentObjectModel.Tables.Table();
             float sum = columnWeights.Sum();
             foreach (var w in columnWeights)
             {
@@ -57,7 +57,7 @@ namespace WMDSReportLib.core.help
             row.Cells.Add(migraCell.Cell);
             // Every added cell is set to middle alignment, which overrides the VerticalAlignment
             // the caller gave.
-            migraCell.Cell.VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+            migraCell.Cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
         }
 
         private int GetUsedColumns(Row row)

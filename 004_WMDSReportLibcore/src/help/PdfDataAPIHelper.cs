@@ -1,6 +1,6 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
 using System.IO;
 
 namespace WMDSReportLib.core.help
@@ -207,7 +207,7 @@ namespace WMDSReportLib.core.help
             // Uses the default page setup, not the section's own. Swapping width and height for
             // landscape assumes the default setup is portrait.
             var pageWidth = document.DefaultPageSetup.PageWidth;
-            if (section.PageSetup.Orientation == MigraDoc.DocumentObjectModel.Orientation.Landscape)
+            if (section.PageSetup.Orientation == MigraDocCore.DocumentObjectModel.Orientation.Landscape)
             {
                 pageWidth = document.DefaultPageSetup.PageHeight;
             }

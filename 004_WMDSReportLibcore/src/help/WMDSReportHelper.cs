@@ -12,12 +12,7 @@ namespace WMDSReportLib.core.help
         /// </summary>
         public static bool ExcelExists()
         {
-            // This checks only that the Excel ProgID is registered. It does not start Excel.
-            if (Type.GetTypeFromProgID("Excel.Application") ==  null)
-            {
-                return false;
-            }
-
+            // The workbook is written without Excel (see the Excel stand-in), so it is always there.
             return true;
         }
     }

@@ -1,8 +1,8 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes.Charts;
+using MigraDocCore.Rendering;
 using System.IO;
 using System.Collections.Generic;
 using DorriLor.commons.help;
@@ -96,7 +96,7 @@ namespace WMDSReportLib.core.setting
       PdfDataAPIHelper.ApplyAutoGrid(_table);
       PdfDataAPIHelper.AddCenteredTable(_section, _document, _table.Table);
       // The file was deleted by ClearFile above; rendering recreates it at FileName.
-      PdfDocumentRenderer renderer = new PdfDocumentRenderer() { Document = _document };
+      PdfDocumentRenderer renderer = new PdfDocumentRenderer(true) { Document = _document };
       renderer.RenderDocument();
       renderer.Save(FileName);
       return true;

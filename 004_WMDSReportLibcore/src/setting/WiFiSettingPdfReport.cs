@@ -2,11 +2,11 @@ using DorriLor.commons.help;
 using System.IO;
 using System.Collections.Generic;
 using WMDSReportLib.core.help;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes.Charts;
+using MigraDocCore.Rendering;
 using WMDSReportLib.core.barcode;
 
 namespace WMDSReportLib.core.setting
@@ -112,7 +112,7 @@ namespace WMDSReportLib.core.setting
       //
       PdfDataAPIHelper.ApplyAutoGrid(_table);
       PdfDataAPIHelper.AddCenteredTable(_section, _document, _table.Table);
-      PdfDocumentRenderer renderer = new PdfDocumentRenderer() { Document = _document };
+      PdfDocumentRenderer renderer = new PdfDocumentRenderer(true) { Document = _document };
       renderer.RenderDocument();
       // Saving writes to FileName, which ClearFile removed earlier, so no existing file blocks the
       // output.

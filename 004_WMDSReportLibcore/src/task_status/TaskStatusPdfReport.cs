@@ -1,7 +1,7 @@
 using System;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using WMDSReportLib.core.help;
 using WMDSReportLib.core.type;
 
@@ -56,7 +56,7 @@ namespace WMDSReportLib.core.task_status
             PdfDataAPIHelper.AddCenteredTable(_section, _document, _infoTable.Table);
 
             PdfDataAPIHelper.AddCenteredTable(_section, _document, _table.Table);
-            var renderer = new PdfDocumentRenderer { Document = _document };
+            var renderer = new PdfDocumentRenderer(true) { Document = _document };
             renderer.RenderDocument();
             renderer.Save(FileName);
             return true;
@@ -75,7 +75,7 @@ namespace WMDSReportLib.core.task_status
 
             _section = _document.AddSection();
             _section.PageSetup.PageFormat = PageFormat.A4;
-            _section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+            _section.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
             _section.PageSetup.TopMargin = Unit.FromPoint(20);
             _section.PageSetup.BottomMargin = Unit.FromPoint(35);
             _section.PageSetup.LeftMargin = Unit.FromPoint(0);

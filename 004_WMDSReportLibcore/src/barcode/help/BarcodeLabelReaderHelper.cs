@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WMDSReportLib.resorce;
-using WMDSReportLib.exception;
 
 namespace WMDSReportLib.core.barcode.help
 {

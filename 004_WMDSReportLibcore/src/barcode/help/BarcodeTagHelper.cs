@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using BarcodeLib;
-using WMDSReportLib.resorce;
 
 namespace WMDSReportLib.core.barcode.help
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BarcodeLib;
-using WMDSReportLib.resorce;
 
 namespace WMDSReportLib.core.barcode.help
 {

@@ -15,7 +15,6 @@ using WMDS.core.setting;
 using WMDS.core.setting.help;
 using WMDS.core.form.help;
 
-using WMDSReportLib.core.helper;
 
 using WMDS.info;
 using WMDS.mgt.service.OTR600;

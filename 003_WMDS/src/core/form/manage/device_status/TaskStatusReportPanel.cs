@@ -99,7 +99,7 @@ namespace WMDS.core.form.manage.device_status
 
             // Excel is used only when it is selected and the host handles OpenExcelClick.
             // Otherwise, including when no format is selected, the PDF event is raised.
-            if (ci != null && ci.Tag != null && (ReportFileType)ci.Tag == ReportFileType.Micrisoft_Excel && this.OpenExcelClick != null)
+            if (ci != null && ci.Tag != null && (ReportFileType)ci.Tag == ReportFileType.Excel && this.OpenExcelClick != null)
             {
                 this.OpenExcelClick(this, e);
             }
@@ -224,14 +224,14 @@ namespace WMDS.core.form.manage.device_status
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem("Adobe (.pdf)");
             ci.Image = Resources.File_Pdf16;
-            ci.Tag = ReportFileType.Adobe_PDF;
+            ci.Tag = ReportFileType.PDF;
             this.cobReportFormat.Items.Add(ci);
 
             if (WMDSReportHelper.ExcelExists())
             {
                 ci = new DevComponents.Editors.ComboItem("Excel (.xls)");
                 ci.Image = Resources.File_Excel16;
-                ci.Tag = ReportFileType.Micrisoft_Excel;
+                ci.Tag = ReportFileType.Excel;
                 this.cobReportFormat.Items.Add(ci);
             }
 
