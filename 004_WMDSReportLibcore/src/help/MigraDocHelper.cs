@@ -40,7 +40,7 @@ namespace WMDSReportLib.core.help
             {
                 return null;
             }
-            // The image file is read at render time, so a missing file is not reported here.
+            // The image file is read here, so a missing file throws.
             var image = new Image { Source = PdfSetupHelper.ImageFromFile(imagePath) };
             image.Width = Unit.FromPoint(widthPt);
             // Only the width is set; the height follows the image's aspect ratio.

@@ -26,6 +26,9 @@ namespace WMDSReportLib.core.help
             "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"
         };
 
+        /// <summary>
+        /// The program's start calls this; later calls change nothing.
+        /// </summary>
         public static void Init()
         {
             if (!(GlobalFontSettings.FontResolver is ReportFontResolver))
@@ -34,12 +37,15 @@ namespace WMDSReportLib.core.help
             }
         }
 
-        public static Image AddImage(this Paragraph paragraph, string imagePath)
+        /// <summary>
+        /// Lets the reports add an image by its file name; the first image sets up the image reader.
+        /// </summary>
+        internal static Image AddImage(this Paragraph paragraph, string imagePath)
         {
             return paragraph.AddImage(ImageFromFile(imagePath));
         }
 
-        public static ImageSource.IImageSource ImageFromFile(string imagePath)
+        internal static ImageSource.IImageSource ImageFromFile(string imagePath)
         {
             if (ImageSource.ImageSourceImpl == null)
             {
