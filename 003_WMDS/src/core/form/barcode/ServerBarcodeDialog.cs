@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
+using Validator = DevComponents.DotNetBar.Validator;
 
 using log4net;
 

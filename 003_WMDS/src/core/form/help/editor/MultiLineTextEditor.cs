@@ -31,11 +31,10 @@ namespace WMDS.core.form.help.editor
         /// <returns>編集後のプロパティのValue値</returns>
         public override Object EditValue(ITypeDescriptorContext context, IServiceProvider provider, Object value)
         {
-            // The provider must supply the editor service, and context must be a PropertyNode, or
-            // the cast throws.
+            // The provider must supply the editor service.
             _editorService = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
 
-            PropertyNode node = (PropertyNode)context;
+            PropertyNode node = context as PropertyNode;
 
             MultiLineTextEditForm form = new MultiLineTextEditForm();
             // A non-string value makes this cast throw.
