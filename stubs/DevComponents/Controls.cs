@@ -20,6 +20,7 @@ namespace DevComponents.DotNetBar.Controls
     public class CheckBoxX : CheckBox
     {
         private eCheckBoxStyle m_CheckBoxStyle;
+        private CheckState m_ReportedState;
 
         public CheckBoxX()
         {
@@ -66,14 +67,26 @@ namespace DevComponents.DotNetBar.Controls
                 }
             }
             base.OnCheckedChanged(e);
+            ReportCheckValue();
         }
 
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
+            ReportCheckValue();
+        }
+
+        /// <summary>Raises CheckValueChanged once for each change of CheckState, whichever property changed it.</summary>
+        private void ReportCheckValue()
+        {
+            if (CheckState == m_ReportedState)
+            {
+                return;
+            }
+            m_ReportedState = CheckState;
             if (CheckValueChanged != null)
             {
-                CheckValueChanged(this, e);
+                CheckValueChanged(this, EventArgs.Empty);
             }
         }
     }

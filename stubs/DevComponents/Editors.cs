@@ -93,14 +93,11 @@ namespace DevComponents.Editors
             get { return base.Text; }
             set
             {
+                base.Text = value;
                 int number;
                 if (int.TryParse(value, out number))
                 {
                     Value = number;
-                }
-                else
-                {
-                    base.Text = value;
                 }
             }
         }

@@ -60,6 +60,7 @@ namespace DevComponents.DotNetBar.Controls
             }
             base.OnContentClick(e);
             DataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            DataGridView.EndEdit();
             if (column != null)
             {
                 column.RaiseClick(Equals(EditedFormattedValue, true) || Equals(EditedFormattedValue, CheckState.Checked));
