@@ -89,6 +89,7 @@ namespace DevComponents.DotNetBar
         private readonly ToolStrip m_Strip = new ToolStrip();
         private SuperTabItem m_SelectedTab;
         private int m_SelectedTabIndex = -1;
+        private bool m_TabsVisible = true;
 
         public SuperTabControl()
         {
@@ -107,8 +108,12 @@ namespace DevComponents.DotNetBar
 
         public bool TabsVisible
         {
-            get { return m_Strip.Visible; }
-            set { m_Strip.Visible = value; }
+            get { return m_TabsVisible; }
+            set
+            {
+                m_TabsVisible = value;
+                m_Strip.Visible = value;
+            }
         }
 
         public SuperTabItem SelectedTab
