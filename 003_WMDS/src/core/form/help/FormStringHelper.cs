@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace WMDS.core.form.help
 {
-    public class FormStringHelper
+    public static class FormStringHelper
     {
         /// <summary>
         /// Sets only the tooltip and leaves the button's Text unchanged; null or empty text clears
@@ -28,7 +28,7 @@ namespace WMDS.core.form.help
         /// <summary>
         /// Text and tooltip both get the same string, so empty text also clears the tooltip.
         /// </summary>
-        public static void SetUIText(ButtonItem item, String text)
+        public static void SetUIText(this ButtonItem item, String text)
         {
             SetTextAndTipCore(item, text);
         }
@@ -38,7 +38,7 @@ namespace WMDS.core.form.help
             SetTextAndTipCore(item, text);
         }
 
-        public static void SetUIText(System.Windows.Forms.Form form, String text)
+        public static void SetUIText(this System.Windows.Forms.Form form, String text)
         {
             SetTextCore(form, text);
         }
