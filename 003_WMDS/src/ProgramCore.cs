@@ -13,11 +13,10 @@ using WMDS.core.form.other;
 using WMDS.core.setting.help;
 using WMDS.info;
 using MidaNor.core.log;
-using WMDSProductCoreLib;
 
 namespace WMDS
 {
-    public class ProgramCore
+    public partial class ProgramCore
     {
        
 
@@ -27,13 +26,9 @@ namespace WMDS
         /// </summary>
         private static readonly ILog log = LogManager.GetLogger(typeof(ProgramCore));
 
-        public static IWMDSProductInfo s_WMDSProductInfo = null;
-
         public static bool _bSplashEnabled = true;
 
         public static MainForm _MainForm = null;
-
-        public static bool _IsDesignMode = true;
 
         private static FileStream mFileStream = null;
 

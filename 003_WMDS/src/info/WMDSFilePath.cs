@@ -3,14 +3,10 @@ using DorriLor.help;
 using WMDS.core.data.dao;
 using WMDS.core.setting.help;
 using WMDS.core.data;
-using WMDS.core.form.other;
 using System.IO;
-using WMDS.core.system.trigger;
-using WMDS.core.data.dao.report;
 using DorriLor.commons.help.file;
 using DorriLor.commons.help;
 using WMDS.core.setting;
-using WMDS.core.trans.help;
 using log4net;
 using System.IO.Compression;
 

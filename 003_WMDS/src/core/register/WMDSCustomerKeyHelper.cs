@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using WMDS.core.data;
 using WMDS.core.data.dao;
-using WMDS.core.form.program;
 using WMDS.info;
 using log4net;
 using WMDS.core.setting;

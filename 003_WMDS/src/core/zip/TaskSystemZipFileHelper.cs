@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using log4net;
 using WMDS.core.setting.help;
 using WMDS.core.system.trans.type;

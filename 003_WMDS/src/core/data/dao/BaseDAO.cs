@@ -1,7 +1,5 @@
 using DorriLor.commons.help;
 using DorriLor.commons.help.file;
-using DorriLor.commons.help.xml;
-using DorriLor.util;
 using WMDS.core.data.dao.type;
 
 namespace WMDS.core.data.dao

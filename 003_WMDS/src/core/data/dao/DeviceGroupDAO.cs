@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using log4net;
-using DorriLor.util;
 using DorriLor.commons.help;
 using DorriLor.commons.help.file;
 using DorriLor.commons.help.data;
-using DorriLor.commons.help.xml;
 using WMDS.core.system.trans.data;
-using DorriLor.commons.help.formatter;
 using WMDS.core.data.obj;
 
 namespace WMDS.core.data.dao

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DorriLor.util;
 using DorriLor.commons.help;
 using WMDS.core.mds_adc;
 using WMDS.core.device.type;
@@ -9,14 +8,11 @@ using WMDS.core.data.dao;
 using WMDS.core.data.obj;
 using WMDS.core.data.obj.task;
 using WMDS.core.data.obj.task.type;
-using WMDS.core.system.trans.misc.setting;
 using WMDS.core.system.trans.data;
-using WMDS.core.client;
 using log4net;
 using WMDS.core.data.dao.manager;
 using WMDS.core.data.obj.deploy;
 using WMDS.core.form.manage.device_status.data;
-using WMDS.core.data.obj.system.setting.type;
 
 namespace WMDS.core.data.help
 {

@@ -26,7 +26,7 @@ namespace WMDS.core.mds_adc.help
         /// <param name="projectDescription">ProjectDescription</param>
         /// <param name="task">Task</param>
         /// <returns>TransProject</returns>
-        public static TransProject ToTransProject(WMDS.core.mds_adc.help.ProjectDescription projectDescription, Task task)
+        public static TransProject ToTransProject(WMDS.core.mds_adc.ProjectDescription projectDescription, Task task)
         {
             //Check projectDescription
             if (projectDescription == null)

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using WMDS.core;
 using WMDS.core.setting;
-using WMDS.core.view;
 using WMDS.info;
 
 using log4net;

@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using DorriLor.commons.help.file;
 using DorriLor.commons.help.file.setting;
 using WMDS.core.data;
-using WMDS.core.form.other;
 using WMDS.core.click_once;
 using WMDS.core.register;
-using WMDS.core.system.db;
 using WMDS.core.web_service;
 using WMDS.info;
-using WMDS.core.setting.command;
 using DevComponents.DotNetBar;
 
 namespace WMDS.core.setting.help

@@ -16,6 +16,7 @@ using TORMEZO.core.setting.help;
 using DorriLor.commons.help;
 using MidaNor.core.data.dao;
 using System.Linq;
+using TORMEZOData = WMDS.core.data.WMDSData;
 
 namespace TORMEZO.core.form.task
 {

@@ -23,6 +23,7 @@ using DorriLor.commons.help.file.setting;
 using MidaNor.core.data.dao;
 using CheckBoxX = DevComponents.DotNetBar.Controls.CheckBoxX;
 using TaskDeviceVer = MidaNor.core.data.obj.task.TaskDeviceVer;
+using WMDSDataBase = WMDS.core.data.WMDSData;
 
 namespace WMDS.core.form.manage.device_status
 {

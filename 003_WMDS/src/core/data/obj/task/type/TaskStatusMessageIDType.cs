@@ -6,9 +6,25 @@ namespace WMDS.core.data.obj.task.type
     #region Enum
     /// <summary>
     /// To speciafy the same value if you intend to retract the user defined type. eg. TaskStatusMessageIDType.IOError == TaskStatusMessageIDType.TaskStatusMessage_TransferFailed
+    /// Message IDs are grouped by range: 1xx for MDS and ADC transfer and deployment, 4xx for task
+    /// conditions, 5xx for table and zip checks, and 901 for others. New IDs should stay inside
+    /// their group's range.
     /// </summary>
+    [Serializable]
     public enum TaskStatusMessageIDType
     {
+        /// <summary>
+        /// Fallback code that GetType(int) returns for any number it does not list, and that
+        /// GetName(TaskStatusMessageIDType) shows as "Empty". It is also the value of a new
+        /// record's message ID (0).
+        /// </summary>
+        Empty = 0,
+
+        /// <summary>
+        /// The "All" filter item of the status report: the same value as Empty.
+        /// </summary>
+        All = Empty,
+
         // Device Status: 100
         /** The device transfer succeeded. */
         TaskStatusMessage_TransferSucceeded = 101,
@@ -65,7 +81,8 @@ namespace WMDS.core.data.obj.task.type
         /** The OS update folder in CP55 does not exist. */
         TaskConditionMessage_TheOSUpdateFolderInCP55DoesNotExist = 408,
         /** The device model does not have the generic project that support to update OS. */
-        TaskConditionMessage_DeviceModelDoesNotHaveSupportedGenericProject = 409,
+        TaskConditionMessage_DeviceModelDoesNotHaveSupportedGenericProject = 409,//Device model does not have supported Generic project.
+        TaskConditionMessage_TaskScheduleOn = 410,
 
         // Device Table: 500
         /** Device table offline are not allowed, please reset the offline time. */
@@ -77,13 +94,6 @@ namespace WMDS.core.data.obj.task.type
 
         // Others: 901
         Others = 901,
-
-        /// <summary>
-        /// Fallback code that GetType(int) returns for any number it does not list, and that
-        /// GetName(TaskStatusMessageIDType) shows as "Empty". Outside this enum's numbering so it
-        /// can never clash with a real message ID.
-        /// </summary>
-        Empty = 999
     }
     #endregion
 
@@ -100,7 +110,7 @@ namespace WMDS.core.data.obj.task.type
         #region Sttatic Function
         /// <summary>
         /// Maps a stored integer to its message ID by explicit cases rather than a cast, so an
-        /// unknown number such as 100 or 0 becomes Empty instead of an undefined enum value.
+        /// unknown number such as 100 becomes Empty instead of an undefined enum value.
         /// </summary>
         public static TaskStatusMessageIDType GetType(int value)
         {
@@ -160,6 +170,8 @@ namespace WMDS.core.data.obj.task.type
                     return TaskStatusMessageIDType.TaskConditionMessage_TheOSUpdateFolderInCP55DoesNotExist;
                 case 409:
                     return TaskStatusMessageIDType.TaskConditionMessage_DeviceModelDoesNotHaveSupportedGenericProject;
+                case 410:
+                    return TaskStatusMessageIDType.TaskConditionMessage_TaskScheduleOn;
                 case 501:
                     return TaskStatusMessageIDType.DeviceTableMessage_OffLineNotAllowed;
                 case 502:
@@ -192,7 +204,7 @@ namespace WMDS.core.data.obj.task.type
         }
 
         /// <summary>
-        /// A name that does not parse returns 999, the value of Empty, not 0, because
+        /// A name that does not parse returns 0, the value of Empty, because
         /// GetType(string) already catches the failure.
         /// </summary>
         public static int GetValue(string name)
@@ -287,6 +299,8 @@ namespace WMDS.core.data.obj.task.type
                     return "TheOSUpdateFolderInCP55DoesNotExist";
                 case TaskStatusMessageIDType.TaskConditionMessage_DeviceModelDoesNotHaveSupportedGenericProject:
                     return "DeviceModelDoesNotHaveSupportedGenericProject";
+                case TaskStatusMessageIDType.TaskConditionMessage_TaskScheduleOn:
+                    return "TaskScheduleOn";
                 case TaskStatusMessageIDType.DeviceTableMessage_OffLineNotAllowed:
                     return "OffLineNotAllowed";
                 case TaskStatusMessageIDType.ZipMessage_TheFileSizeIsTooBigToOpen:

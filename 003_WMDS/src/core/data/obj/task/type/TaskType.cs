@@ -7,10 +7,16 @@ namespace WMDS.core.data.obj.task.type
     #region Enum
     /// <summary>
     /// Numeric values are stored and compared as integers through TaskTypeHelper.GetType(int), so
-    /// existing numbers must not be renumbered.
+    /// existing numbers must not be renumbered. Message=1 and ADC=4 are separate values.
     /// </summary>
+    [Serializable]
     public enum TaskType
     {
+        /// <summary>
+        /// Fallback type for any number or name the helper cannot map.
+        /// </summary>
+        Unknown = 0,
+
         /*System Type*/
         /** Task type is message */
         Message = 1,
@@ -24,7 +30,7 @@ namespace WMDS.core.data.obj.task.type
 
         /*ADC Type*/
         /** Task type is ADC */
-        ADC = 4,
+        ADC = 4,//不應為 1。
 
         /** Task type is update ADC Agent. */
         UpdateADCAgent = 5,
@@ -49,9 +55,9 @@ namespace WMDS.core.data.obj.task.type
         CloseRemoteDesktop = 11,
 
         /// <summary>
-        /// Fallback type for any number or name the helper cannot map.
+        /// Named only by TaskZipFileInitWorker, next to MDS and ADC; no task is made with it.
         /// </summary>
-        Unknown = 999
+        Normal = 12,
     }
     #endregion
 
@@ -96,7 +102,7 @@ namespace WMDS.core.data.obj.task.type
         {
             try
             {
-                // An unknown or null name throws, is logged, and becomes Unknown (999). A numeric
+                // An unknown or null name throws, is logged, and becomes Unknown (0). A numeric
                 // string parses without any range check.
                 return (TaskType)Enum.Parse(typeof(TaskType), name);
             }
@@ -106,7 +112,7 @@ namespace WMDS.core.data.obj.task.type
         }
 
         /// <summary>
-        /// A name that does not parse returns 999, the value of Unknown, not 0.
+        /// A name that does not parse returns 0, the value of Unknown.
         /// </summary>
         public static int GetValue(string name)
         {

@@ -6,13 +6,15 @@ namespace WMDS.core.data.obj.task.type
     #region Enum
     /// <summary>
     /// Serial is 0 and acts as the default wherever a value cannot be mapped.
+    /// TaskStatusTable 新增欄位 TransmissionTye : WMDS 5.5.3 後將 MessageTable 拆解為 ProjectTable、DeviceTable、StatusTable、DeviceParameterTable(取代)、FileTable。
     /// </summary>
+    [Serializable]
     public enum TransmissionTye
     {
         /* Transmission Type is serial */
-        Serial = 0,
+        Serial = 0,//串併行-StatusTable-ProjectTable-DeviceTable-DeploymentLogTable-DeviceInfoTable-FileTable(fileCount*2)-完成
         /* Transmission Type is synchronize */
-        Synchronize = 1
+        Synchronize = 1//將DeviceParameterTable併到DeviceTable
     }
     #endregion
 

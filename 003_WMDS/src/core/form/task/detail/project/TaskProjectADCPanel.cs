@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using ProgramCore = WMDS.core.setting.ProgramCore;
+using ProgramCore = WMDS.ProgramCore;
 using WMDS.core.form.task.type;
 using WMDS.core.setting;
 using WMDS.core.setting.help;

@@ -1,0 +1,7 @@
+namespace WMDSProductCoreLib.type
+{
+    public enum EProductSetupID
+    {
+        Unknown = 0,
+    }
+}
