@@ -154,7 +154,7 @@ namespace WMDS.core.form.task.detail
         }
 
         /// <summary>
-        /// NEW and MODIFY allow editing. QUERY and any other value lock both the group choice and
+        /// Add and Update allow editing. None and any other value lock both the group choice and
         /// the device list.
         /// </summary>
         public void SetTaskEditType(TaskEditType taskEditType)
@@ -163,15 +163,15 @@ namespace WMDS.core.form.task.detail
 
             switch (taskEditType)
             {
-                case TaskEditType.NEW:
-                case TaskEditType.MODIFY:
+                case TaskEditType.Add:
+                case TaskEditType.Update:
 
                     cmbDeviceGroup.Enabled = true;
 
                     panEditDeviceList.SetEditingEnabled(true);
 
                     break;
-                case TaskEditType.QUERY:
+                case TaskEditType.None:
                 default:
 
                     cmbDeviceGroup.Enabled = false;

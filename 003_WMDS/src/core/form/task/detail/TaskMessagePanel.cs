@@ -85,7 +85,7 @@ namespace WMDS.core.form.task.detail
         }
 
         /// <summary>
-        /// NEW and MODIFY make the text editable. QUERY and any other value make it read-only and
+        /// Add and Update make the text editable. None and any other value make it read-only and
         /// disable the clear button.
         /// </summary>
         public void SetTaskEditType(TaskEditType taskEditType)
@@ -94,14 +94,14 @@ namespace WMDS.core.form.task.detail
 
             switch (taskEditType)
             {
-                case TaskEditType.NEW:
-                case TaskEditType.MODIFY:
+                case TaskEditType.Add:
+                case TaskEditType.Update:
 
                     this.txtInputMessage.ReadOnly = false;
                     this.btnClearMessage.Enabled = true;
 
                     break;
-                case TaskEditType.QUERY:
+                case TaskEditType.None:
                 default:
                     this.txtInputMessage.ReadOnly = true;
                     this.btnClearMessage.Enabled = false;

@@ -65,11 +65,11 @@ namespace WMDS.core.form.task.detail
         public void SetTaskEditType(TaskEditType taskEditType)
         {
             m_TaskEditType = taskEditType;
-            // Only Insert and Update unlock the group; any other edit type locks both the mode
+            // Only Add and Update unlock the group; any other edit type locks both the mode
             // choice and the count.
             switch (taskEditType)
             {
-                case TaskEditType.Insert:
+                case TaskEditType.Add:
                 case TaskEditType.Update:
                     {
                         panTransmissionType.Enabled = true;

@@ -137,9 +137,9 @@ namespace WMDS.core.form.task.detail
             this.panMDS.SetTaskEditType(taskEditType);
             this.panADC.SetTaskEditType(taskEditType);
 
-            // Only new and copied tasks may change their name and type. Every other edit type
-            // locks both fields.
-            if (taskEditType == TaskEditType.NewTask || taskEditType == TaskEditType.CopyTask)
+            // Added and edited tasks may change their name and type; OK handles a renamed task.
+            // Every other edit type locks both fields.
+            if (taskEditType == TaskEditType.Add || taskEditType == TaskEditType.Update)
             {
                 txtTaskName.ReadOnly = false;
                 panTaskType.Enabled = true;

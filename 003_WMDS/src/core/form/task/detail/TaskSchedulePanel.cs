@@ -110,7 +110,7 @@ namespace WMDS.core.form.task.detail
         }
 
         /// <summary>
-        /// Only AddNew and Update make the panels editable. SetTaskScheduleType also sets
+        /// Only Add and Update make the panels editable. SetTaskScheduleType also sets
         /// panDaysOfTheWeek and panPeriodically Enabled, so calling it after this replaces those
         /// two values.
         /// </summary>
@@ -118,7 +118,7 @@ namespace WMDS.core.form.task.detail
         {
             m_TaskEditType = taskEditType;
 
-            if (taskEditType == TaskEditType.AddNew || taskEditType == TaskEditType.Update)
+            if (taskEditType == TaskEditType.Add || taskEditType == TaskEditType.Update)
             {
                 panScheduleType.Enabled = true;
                 panDaysOfTheWeek.Enabled = true;

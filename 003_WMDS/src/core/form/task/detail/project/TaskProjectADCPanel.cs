@@ -134,7 +134,7 @@ namespace WMDS.core.form.task.detail.project
             m_TaskEditType = taskEditType;
 
             // Only insert and update let the user choose a project.
-            if (taskEditType == TaskEditType.Insert
+            if (taskEditType == TaskEditType.Add
                 || taskEditType == TaskEditType.Update)
             {
                 this.cmbADCProject.Enabled = true;

@@ -133,7 +133,7 @@ namespace WMDS.core.form.task.detail.project
         {
             m_TaskEditType = taskEditType;
 
-            if (taskEditType == TaskEditType.Insert
+            if (taskEditType == TaskEditType.Add
                 || taskEditType == TaskEditType.Update)
             {
                 this.cmbMDSProject.Enabled = true;

@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TORMEZO.core.data;
-using TORMEZO.core.data.obj.task;
-using TORMEZO.core.data.obj.task.type;
-using TORMEZO.core.form.help;
-using TORMEZO.core.form.task.detail;
-using TORMEZO.core.form.task.type;
-using TORMEZO.core.setting;
-using TORMEZO.core.setting.help;
+using WMDS.core.data;
+using WMDS.core.data.obj.task;
+using WMDS.core.data.obj.task.type;
+using WMDS.core.form.help;
+using WMDS.core.form.task.detail;
+using WMDS.core.form.task.type;
+using WMDS.core.setting;
+using WMDS.core.setting.help;
 
-namespace TORMEZO.core.form.task
+namespace WMDS.core.form.task
 {
     public partial class TaskEditPanel : UserControl
     {
@@ -44,18 +44,18 @@ namespace TORMEZO.core.form.task
                 return;
             }
 
-            TORMEZOLanguage tormezoLanguage = TORMEZOLanguageHelper.GetTORMEZOLanguage();
-            tormezoLanguage.SettingUpdated += language_SettingUpdated;
-            language_SettingUpdated(tormezoLanguage, null);
+            WMDSLanguage wmdsLanguage = WMDSLanguageHelper.GetWMDSLanguage();
+            wmdsLanguage.SettingUpdated += language_SettingUpdated;
+            language_SettingUpdated(wmdsLanguage, null);
         }
 
         private void language_SettingUpdated(object sender, EventArgs e)
         {
-            TORMEZOLanguage tormezoLanguage = (TORMEZOLanguage)sender;
-            FormStringHelper.SetUIText(tabTask, tormezoLanguage.Features_Task);
-            FormStringHelper.SetUIText(tabDevice, tormezoLanguage.Task_Device);
-            FormStringHelper.SetUIText(tabOption, tormezoLanguage.Task_Option);
-            FormStringHelper.SetUIText(tabSchedule, tormezoLanguage.Task_Schedule);
+            WMDSLanguage wmdsLanguage = (WMDSLanguage)sender;
+            FormStringHelper.SetUIText(tabTask, wmdsLanguage.Features_Task);
+            FormStringHelper.SetUIText(tabDevice, wmdsLanguage.Task_Device);
+            FormStringHelper.SetUIText(tabOption, wmdsLanguage.Task_Option);
+            FormStringHelper.SetUIText(tabSchedule, wmdsLanguage.Task_Schedule);
         }
 
         #region MDS

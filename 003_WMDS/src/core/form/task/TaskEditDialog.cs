@@ -2,23 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TORMEZO.core.data;
-using TORMEZO.core.data.dao;
-using TORMEZO.core.data.obj.task;
-using TORMEZO.core.data.obj.task.type;
-using TORMEZO.core.form.help;
-using TORMEZO.core.form.manage.device_status;
-using TORMEZO.core.form.task.dialog.help;
-using TORMEZO.core.form.task.type;
-using TORMEZO.core.setting;
+using WMDS.core.data;
+using WMDS.core.data.dao;
+using WMDS.core.data.obj.task;
+using WMDS.core.data.obj.task.type;
+using WMDS.core.form.help;
+using WMDS.core.form.manage.device_status;
+using WMDS.core.form.task.dialog.help;
+using WMDS.core.form.task.type;
+using WMDS.core.setting;
 using DorriLor.commons.help.file.setting;
-using TORMEZO.core.setting.help;
+using WMDS.core.setting.help;
 using DorriLor.commons.help;
 using MidaNor.core.data.dao;
 using System.Linq;
-using TORMEZOData = WMDS.core.data.WMDSData;
 
-namespace TORMEZO.core.form.task
+namespace WMDS.core.form.task
 {
     public partial class TaskEditDialog : Form
     {
@@ -40,19 +39,19 @@ namespace TORMEZO.core.form.task
                 return;
             }
 
-            TORMEZOLanguage tormezoLanguage = TORMEZOLanguageHelper.GetTORMEZOLanguage();
-            // The handler casts sender to TORMEZOLanguage, so the first call passes the setting
+            WMDSLanguage wmdsLanguage = WMDSLanguageHelper.GetWMDSLanguage();
+            // The handler casts sender to WMDSLanguage, so the first call passes the setting
             // itself. Later setting changes re-apply the texts.
-            tormezoLanguage.SettingUpdated += language_SettingUpdated;
-            language_SettingUpdated(tormezoLanguage, null);
+            wmdsLanguage.SettingUpdated += language_SettingUpdated;
+            language_SettingUpdated(wmdsLanguage, null);
         }
 
         private void language_SettingUpdated(object sender, EventArgs e)
         {
-            TORMEZOLanguage tormezoLanguage = (TORMEZOLanguage) sender;
-            FormStringHelper.SetUIText(this, tormezoLanguage.Features_Task);
-            FormStringHelper.SetUIText(btnOK, tormezoLanguage.Button_OK);
-            FormStringHelper.SetUIText(btnCancel, tormezoLanguage.Button_Cancel);
+            WMDSLanguage wmdsLanguage = (WMDSLanguage) sender;
+            FormStringHelper.SetUIText(this, wmdsLanguage.Features_Task);
+            FormStringHelper.SetUIText(btnOK, wmdsLanguage.Button_OK);
+            FormStringHelper.SetUIText(btnCancel, wmdsLanguage.Button_Cancel);
             
         }
         #endregion
@@ -61,7 +60,7 @@ namespace TORMEZO.core.form.task
         private void btnOK_Click(object sender, EventArgs e)
         {
             panTaskEdit.IsSameTaskName();
-            TORMEZO.core.data.obj.task.Task Origianl_task = panTaskEdit.GetOriginal_Task();
+            WMDS.core.data.obj.task.Task Origianl_task = panTaskEdit.GetOriginal_Task();
 
             // Capture the name now, because GetUpdatedTask overwrites TaskName on the same object.
             // The deployed-task lookups below match on this old name.
@@ -84,7 +83,7 @@ namespace TORMEZO.core.form.task
                             TaskDeviceVerDAO.GetInstance().DeleteTaskDeviceVer(TaskDeviceVer);
 
                             // save changes
-                            TORMEZOData.GetInstance().SaveEx(false);
+                            WMDSData.GetInstance().SaveEx(false);
 
                             break;
                         }
@@ -95,7 +94,7 @@ namespace TORMEZO.core.form.task
 			
 			// From here on, Origianl_task and updatedTask are the same instance, now holding the
 			// edited values.
-			TORMEZO.core.data.obj.task.Task updatedTask = panTaskEdit.GetUpdatedTask();
+			WMDS.core.data.obj.task.Task updatedTask = panTaskEdit.GetUpdatedTask();
 
 			if (!panTaskEdit.IsOK(updatedTask))
 			{
@@ -117,9 +116,9 @@ namespace TORMEZO.core.form.task
 				// failures, IsOK has already switched to the tab that failed.
 				if (updatedTask != null && updatedTask.TaskDeviceCount <= 0)
 				{
-					TORMEZOLanguage tormezoLanguage1 = AbstractXMLSetting<TORMEZOLanguage>.GetInstance();
-					string text1 = StringHelper.ToString(tormezoLanguage1.TaskDeviceEditDialog_TaskDeviceListEmptyError);
-					string text2 = StringHelper.ToString(tormezoLanguage1.TaskDeviceEditDialog_TaskScheduleDateMessage);
+					WMDSLanguage wmdsLanguage1 = AbstractXMLSetting<WMDSLanguage>.GetInstance();
+					string text1 = StringHelper.ToString(wmdsLanguage1.TaskDeviceEditDialog_TaskDeviceListEmptyError);
+					string text2 = StringHelper.ToString(wmdsLanguage1.TaskDeviceEditDialog_TaskScheduleDateMessage);
 					MessageBox.Show(this, text1, text2);
 				}
 				return;
@@ -134,9 +133,9 @@ namespace TORMEZO.core.form.task
 				if (!updatedTask.TaskSchedule.GetTaskScheduleType().Equals(TaskScheduleType.Now) &&
 					updatedTask.TaskScheduleDate < DateTime.Now)
 				{
-					TORMEZOLanguage tormezoLanguage1 = AbstractXMLSetting<TORMEZOLanguage>.GetInstance();
-					string text1 = StringHelper.ToString(tormezoLanguage1.TaskDeviceEditDialog_TaskScheduleDateError);
-					string text2 = StringHelper.ToString(tormezoLanguage1.TaskDeviceEditDialog_TaskScheduleDateMessage);
+					WMDSLanguage wmdsLanguage1 = AbstractXMLSetting<WMDSLanguage>.GetInstance();
+					string text1 = StringHelper.ToString(wmdsLanguage1.TaskDeviceEditDialog_TaskScheduleDateError);
+					string text2 = StringHelper.ToString(wmdsLanguage1.TaskDeviceEditDialog_TaskScheduleDateMessage);
 					MessageBox.Show(this, text1, text2);
 					return;
 				}
@@ -228,7 +227,7 @@ namespace TORMEZO.core.form.task
 				}
 
 				// save changes
-				TORMEZOData.GetInstance().SaveEx(true);
+				WMDSData.GetInstance().SaveEx(true);
 
 			}
 
@@ -367,7 +366,7 @@ namespace TORMEZO.core.form.task
             // Otherwise the status is cleared.
             if (task.GetTaskScheduleStatusType() == TaskScheduleStatusType.On)
             {
-                var message = StringHelper.ToString(TORMEZOLanguageHelper.GetTORMEZOLanguage().TaskMessage_TaskScheduleOnMessage);
+                var message = StringHelper.ToString(WMDSLanguageHelper.GetWMDSLanguage().TaskMessage_TaskScheduleOnMessage);
                 task.TaskStatusMessageID = 0x19A;
                 task.TaskMessage = message + task.TaskScheduleDate;
             }

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TORMEZO.core.form.help;
-using TORMEZO.core.setting;
-using TORMEZO.core.setting.help;
-using TORMEZO.core.system.trans.data;
-using TORMEZO.info;
+using WMDS.core.form.help;
+using WMDS.core.setting;
+using WMDS.core.setting.help;
+using WMDS.core.system.trans.data;
+using WMDS.info;
 
-namespace TORMEZO.core.form.task.dialog
+namespace WMDS.core.form.task.dialog
 {
     public partial class TransDeviceWrongDialog : Form
     {
@@ -26,11 +26,11 @@ namespace TORMEZO.core.form.task.dialog
             // at runtime.
             if (ProgramCore._IsDesignMode) return;
 
-            Icon = TORMEZOInfo.KEY_ICON_TASK;
+            Icon = WMDSInfo.KEY_ICON_TASK;
             panTitle.BackColor = System.Drawing.Color.White;
 
             //Language
-            var language = TORMEZOLanguageHelper.GetTORMEZOLanguage();
+            var language = WMDSLanguageHelper.GetWMDSLanguage();
             // Subscribing keeps the texts in step with later language changes. The direct call
             // applies the current language now, passing it as sender because the handler casts
             // sender.
@@ -40,7 +40,7 @@ namespace TORMEZO.core.form.task.dialog
 
         private void language_SettingUpdated(object sender, System.EventArgs e)
         {
-            var language = (TORMEZOLanguage)sender;
+            var language = (WMDSLanguage)sender;
             FormStringHelper.SetUIText(this, language.Features_Task);
             FormStringHelper.SetUIText(btnOK, language.Button_OK);
             FormStringHelper.SetUIText(btnCancel, language.Button_Cancel);

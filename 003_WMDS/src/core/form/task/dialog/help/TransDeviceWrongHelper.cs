@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using TORMEZO.core.data.help;
-using TORMEZO.core.data.obj.task;
-using TORMEZO.core.setting;
-using TORMEZO.core.setting.help;
-using TORMEZO.core.system.trans.data;
+using WMDS.core.data.help;
+using WMDS.core.data.obj.task;
+using WMDS.core.setting;
+using WMDS.core.setting.help;
+using WMDS.core.system.trans.data;
 
-namespace TORMEZO.core.form.task.dialog.help
+namespace WMDS.core.form.task.dialog.help
 {
     public class TransDeviceWrongHelper
     {
@@ -34,7 +34,7 @@ namespace TORMEZO.core.form.task.dialog.help
             if (curTransDeviceList != null && curTransDeviceList.Count > 0)
             {
                 TransDeviceWrongDialog dialog = new TransDeviceWrongDialog();
-                TORMEZOLanguage language = TORMEZOLanguageHelper.GetTORMEZOLanguage();
+                WMDSLanguage language = WMDSLanguageHelper.GetWMDSLanguage();
                 dialog.SetMessage(language.DeploymentMessage_TheModelOfTheProjectAssignedDoesNotMatchTheModelOfTheSelectedDevice);
                 dialog.SetMessageOK(language.DeploymentMessage_ClickOKToCreateANewTaskWithTheFollowingDeviceRemovedFromTheTaskDeviceList);
                 dialog.SetMessageCancel(language.DeploymentMessage_ClickCancelToCancelThisTask);
@@ -70,7 +70,7 @@ namespace TORMEZO.core.form.task.dialog.help
             if (curTransDeviceList != null && curTransDeviceList.Count > 0)
             {
                 TransDeviceWrongDialog dialog = new TransDeviceWrongDialog();
-                TORMEZOLanguage language = TORMEZOLanguageHelper.GetTORMEZOLanguage();
+                WMDSLanguage language = WMDSLanguageHelper.GetWMDSLanguage();
                 dialog.SetMessage(language.TheModelIsGenericProjectButTheModelOfTheProjectAssignedDoesNotSupportedTheModelOfTheSelectedDevices);
                 dialog.SetMessageOK(language.DeploymentMessage_ClickOKToCreateANewTaskWithTheFollowingDeviceRemovedFromTheTaskDeviceList);
                 dialog.SetMessageCancel(language.DeploymentMessage_ClickCancelToCancelThisTask);

@@ -1,7 +1,7 @@
-using TORMEZO.core.data.help;
-using TORMEZO.core.data.obj.task;
+using WMDS.core.data.help;
+using WMDS.core.data.obj.task;
 
-namespace TORMEZO.core.form.task.dialog.help
+namespace WMDS.core.form.task.dialog.help
 {
     /// <summary>
     /// Has no members; the device checks live in TransDeviceWrongHelper.

@@ -1,6 +1,6 @@
-namespace TORMEZO.core.form.task.dialog
+namespace WMDS.core.form.task.dialog
 {
-    partial class TaskDeviceWrongDialog
+    partial class TransDeviceWrongDialog
     {
         /// <summary>
         /// Required designer variable.
@@ -28,18 +28,61 @@ namespace TORMEZO.core.form.task.dialog
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TaskDeviceWrongDialog));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TransDeviceWrongDialog));
+            this.barDevice = new DevComponents.DotNetBar.Bar();
+            this.btnOK = new DevComponents.DotNetBar.ButtonItem();
+            this.btnCancel = new DevComponents.DotNetBar.ButtonItem();
+            this.panTitle = new System.Windows.Forms.Panel();
             this.labMessageCancel = new DevComponents.DotNetBar.LabelX();
-            this.panTaskDeviceList = new TORMEZO.core.form.table.TaskDeviceListTableSmallPanel();
             this.labMessageOK = new DevComponents.DotNetBar.LabelX();
             this.labMessage = new DevComponents.DotNetBar.LabelX();
-            this.btnOK = new DevComponents.DotNetBar.ButtonItem();
-            this.panTitle = new System.Windows.Forms.Panel();
-            this.barDevice = new DevComponents.DotNetBar.Bar();
-            this.btnCancel = new DevComponents.DotNetBar.ButtonItem();
-            this.panTitle.SuspendLayout();
+            this.panTaskDeviceList = new WMDS.core.form.table.DeviceListTableSmallPanel();
             ((System.ComponentModel.ISupportInitialize)(this.barDevice)).BeginInit();
+            this.panTitle.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // barDevice
+            // 
+            this.barDevice.AntiAlias = true;
+            this.barDevice.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDevice.Font = new System.Drawing.Font("Microsoft JhengHei", 9F);
+            this.barDevice.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.btnOK,
+            this.btnCancel});
+            this.barDevice.Location = new System.Drawing.Point(0, 0);
+            this.barDevice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.barDevice.Name = "barDevice";
+            this.barDevice.Size = new System.Drawing.Size(894, 33);
+            this.barDevice.Stretch = true;
+            this.barDevice.Style = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
+            this.barDevice.TabIndex = 36;
+            this.barDevice.TabStop = false;
+            this.barDevice.Text = "bar1";
+            // 
+            // btnOK
+            // 
+            this.btnOK.Image = global::MidaNor.Properties.Resources.Button_OK24;
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Text = "OK";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Image = global::MidaNor.Properties.Resources.Button_Cancel24;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // panTitle
+            // 
+            this.panTitle.Controls.Add(this.labMessageCancel);
+            this.panTitle.Controls.Add(this.labMessageOK);
+            this.panTitle.Controls.Add(this.labMessage);
+            this.panTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panTitle.Location = new System.Drawing.Point(0, 33);
+            this.panTitle.Name = "panTitle";
+            this.panTitle.Size = new System.Drawing.Size(894, 97);
+            this.panTitle.TabIndex = 37;
             // 
             // labMessageCancel
             // 
@@ -54,16 +97,6 @@ namespace TORMEZO.core.form.task.dialog
             this.labMessageCancel.Size = new System.Drawing.Size(860, 23);
             this.labMessageCancel.TabIndex = 2;
             this.labMessageCancel.Text = "Click Cancel to cancel the Task";
-            // 
-            // panTaskDeviceList
-            // 
-            this.panTaskDeviceList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panTaskDeviceList.Font = new System.Drawing.Font("Segoe UI Symbol", 9F);
-            this.panTaskDeviceList.Location = new System.Drawing.Point(0, 130);
-            this.panTaskDeviceList.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.panTaskDeviceList.Name = "panTaskDeviceList";
-            this.panTaskDeviceList.Size = new System.Drawing.Size(894, 382);
-            this.panTaskDeviceList.TabIndex = 41;
             // 
             // labMessageOK
             // 
@@ -94,50 +127,18 @@ namespace TORMEZO.core.form.task.dialog
             this.labMessage.TabIndex = 0;
             this.labMessage.Text = "These device use same MDS-Project";
             // 
-            // btnOK
+            // panTaskDeviceList
             // 
-            this.btnOK.Image = global::MidaNor.Properties.Resources.Button_OK24;
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Text = "OK";
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            this.panTaskDeviceList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panTaskDeviceList.Font = new System.Drawing.Font("Segoe UI Symbol", 9F);
+            this.panTaskDeviceList.Location = new System.Drawing.Point(0, 130);
+            this.panTaskDeviceList.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.panTaskDeviceList.Name = "panTaskDeviceList";
+            this.panTaskDeviceList.SelectedVisible = false;
+            this.panTaskDeviceList.Size = new System.Drawing.Size(894, 382);
+            this.panTaskDeviceList.TabIndex = 38;
             // 
-            // panTitle
-            // 
-            this.panTitle.Controls.Add(this.labMessageCancel);
-            this.panTitle.Controls.Add(this.labMessageOK);
-            this.panTitle.Controls.Add(this.labMessage);
-            this.panTitle.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panTitle.Location = new System.Drawing.Point(0, 33);
-            this.panTitle.Name = "panTitle";
-            this.panTitle.Size = new System.Drawing.Size(894, 97);
-            this.panTitle.TabIndex = 40;
-            // 
-            // barDevice
-            // 
-            this.barDevice.AntiAlias = true;
-            this.barDevice.Dock = System.Windows.Forms.DockStyle.Top;
-            this.barDevice.Font = new System.Drawing.Font("Microsoft JhengHei", 9F);
-            this.barDevice.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.btnOK,
-            this.btnCancel});
-            this.barDevice.Location = new System.Drawing.Point(0, 0);
-            this.barDevice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.barDevice.Name = "barDevice";
-            this.barDevice.Size = new System.Drawing.Size(894, 33);
-            this.barDevice.Stretch = true;
-            this.barDevice.Style = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
-            this.barDevice.TabIndex = 39;
-            this.barDevice.TabStop = false;
-            this.barDevice.Text = "bar1";
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.Image = global::MidaNor.Properties.Resources.Button_Cancel24;
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
-            // 
-            // TaskDeviceWrongDialog
+            // TransDeviceWrongDialog
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -152,23 +153,23 @@ namespace TORMEZO.core.form.task.dialog
             this.Name = "TaskDeviceWrongDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "TaskDeviceWrongDialog";
-            this.Load += new System.EventHandler(this.TaskDeviceWrongDialog_Load);
-            this.panTitle.ResumeLayout(false);
+            this.Text = "Task";
+            this.Load += new System.EventHandler(this.TaskDeviceErrorDialog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.barDevice)).EndInit();
+            this.panTitle.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private DevComponents.DotNetBar.LabelX labMessageCancel;
-        private TORMEZO.core.form.table.TaskDeviceListTableSmallPanel panTaskDeviceList;
-        private DevComponents.DotNetBar.LabelX labMessageOK;
-        private DevComponents.DotNetBar.LabelX labMessage;
-        private DevComponents.DotNetBar.ButtonItem btnOK;
-        private System.Windows.Forms.Panel panTitle;
         private DevComponents.DotNetBar.Bar barDevice;
+        private DevComponents.DotNetBar.ButtonItem btnOK;
         private DevComponents.DotNetBar.ButtonItem btnCancel;
+        private System.Windows.Forms.Panel panTitle;
+        private WMDS.core.form.table.DeviceListTableSmallPanel panTaskDeviceList;
+        private DevComponents.DotNetBar.LabelX labMessage;
+        private DevComponents.DotNetBar.LabelX labMessageOK;
+        private DevComponents.DotNetBar.LabelX labMessageCancel;
     }
 }

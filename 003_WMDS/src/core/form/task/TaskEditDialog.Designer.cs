@@ -1,4 +1,4 @@
-namespace TORMEZO.core.form.task
+namespace WMDS.core.form.task
 {
     partial class TaskEditDialog
     {

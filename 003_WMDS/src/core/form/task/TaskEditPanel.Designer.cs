@@ -1,16 +1,16 @@
-namespace TORMEZO.core.form.task
+namespace WMDS.core.form.task
 {
     partial class TaskEditPanel
     {
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.SuperTabControl superTabControl1;
-        private TORMEZO.core.form.task.detail.TaskSchedulePanel panSchedule;
+        private WMDS.core.form.task.detail.TaskSchedulePanel panSchedule;
         private DevComponents.DotNetBar.SuperTabItem tabSchedule;
-        private TORMEZO.core.form.task.detail.TaskDevicePanel panDevice;
+        private WMDS.core.form.task.detail.TaskDevicePanel panDevice;
         private DevComponents.DotNetBar.SuperTabItem tabDevice;
-        private TORMEZO.core.form.task.detail.TaskOptionPanel panOption;
+        private WMDS.core.form.task.detail.TaskOptionPanel panOption;
         private DevComponents.DotNetBar.SuperTabItem tabOption;
-        private TORMEZO.core.form.task.detail.TaskProjectPanel panTask;
+        private WMDS.core.form.task.detail.TaskProjectPanel panTask;
         private DevComponents.DotNetBar.SuperTabItem tabTask;
 
         protected override void Dispose(bool disposing)
@@ -27,13 +27,13 @@ namespace TORMEZO.core.form.task
         private void InitializeComponent()
         {
             this.superTabControl1 = new DevComponents.DotNetBar.SuperTabControl();
-            this.panTask = new TORMEZO.core.form.task.detail.TaskProjectPanel();
+            this.panTask = new WMDS.core.form.task.detail.TaskProjectPanel();
             this.tabTask = new DevComponents.DotNetBar.SuperTabItem();
-            this.panDevice = new TORMEZO.core.form.task.detail.TaskDevicePanel();
+            this.panDevice = new WMDS.core.form.task.detail.TaskDevicePanel();
             this.tabDevice = new DevComponents.DotNetBar.SuperTabItem();
-            this.panSchedule = new TORMEZO.core.form.task.detail.TaskSchedulePanel();
+            this.panSchedule = new WMDS.core.form.task.detail.TaskSchedulePanel();
             this.tabSchedule = new DevComponents.DotNetBar.SuperTabItem();
-            this.panOption = new TORMEZO.core.form.task.detail.TaskOptionPanel();
+            this.panOption = new WMDS.core.form.task.detail.TaskOptionPanel();
             this.tabOption = new DevComponents.DotNetBar.SuperTabItem();
             ((System.ComponentModel.ISupportInitialize)(this.superTabControl1)).BeginInit();
             this.superTabControl1.SuspendLayout();

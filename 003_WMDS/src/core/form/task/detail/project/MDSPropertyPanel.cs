@@ -5,44 +5,21 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using TORMEZO.core.buildupdate;
-using TORMEZO.core.buildupdate.analysis;
-using TORMEZO.core.client;
-using TORMEZO.core.data.factory;
-using TORMEZO.core.data.intf;
-using TORMEZO.core.data.obj.app;
-using TORMEZO.core.data.obj.app.array;
-using TORMEZO.core.data.obj.app.item;
-using TORMEZO.core.data.obj.task;
-using TORMEZO.core.data.obj.task.element;
-using TORMEZO.core.data.obj.task.type;
-using TORMEZO.core.data.worker;
-using TORMEZO.core.def;
-using TORMEZO.core.error;
-using TORMEZO.core.form;
-using TORMEZO.core.form.element;
-using TORMEZO.core.form.element.project.workspaceItem;
-using TORMEZO.core.form.help;
-using TORMEZO.core.form.task;
-using TORMEZO.core.form.viewer;
-using TORMEZO.core.mds_adc;
-using TORMEZO.core.param;
-using TORMEZO.core.setting;
-using TORMEZO.core.setting.help;
-using TORMEZO.core.tool;
-using TORMEZO.core.zip;
-using TORMEZO.db2;
-using TORMEZO.product.core;
-using TORMEZO.product.profile;
-using TORMEZO.product.profile.value;
-using TORMEZOReportLib.Report;
-using XMLCore.Version;
+using WMDS.core.data.obj.task;
+using WMDS.core.data.obj.task.type;
+using WMDS.core.form;
+using WMDS.core.form.help;
+using WMDS.core.form.task;
+using WMDS.core.mds_adc;
+using WMDS.core.setting;
+using WMDS.core.setting.help;
+using WMDS.core.zip;
 using log4net;
 using DorriLor.commons.help;
 using DorriLor.commons.help.data;
 #endregion
 
-namespace TORMEZO.core.form.task.detail.project
+namespace WMDS.core.form.task.detail.project
 {
     public class MDSPropertyPanel : UserControl
     {
@@ -71,7 +48,7 @@ namespace TORMEZO.core.form.task.detail.project
             if (ProgramCore._IsDesignMode)
                 return;
 
-            TORMEZOLanguage iLang = TORMEZOLanguageHelper.GetTORMEZOLanguage();
+            WMDSLanguage iLang = WMDSLanguageHelper.GetWMDSLanguage();
             // Labels are rebuilt on every language change. The handler then runs once directly, so
             // the grid has names before the language changes for the first time.
             iLang.SettingUpdated += language_SettingUpdated;
@@ -82,12 +59,12 @@ namespace TORMEZO.core.form.task.detail.project
 
         /// <summary>
         /// Applies the current UI language to the column headers, the yes/no/none words and every
-        /// row label. The sender must be the TORMEZOLanguage instance, because the cast is
+        /// row label. The sender must be the WMDSLanguage instance, because the cast is
         /// unchecked.
         /// </summary>
         private void language_SettingUpdated(object sender, EventArgs e)
         {
-            TORMEZOLanguage iLang = (TORMEZOLanguage)sender;
+            WMDSLanguage iLang = (WMDSLanguage)sender;
             FormStringHelper.SetUIText(colName, iLang.Commons_Name);
             FormStringHelper.SetUIText(colValue, iLang.Commons_Value);
 
@@ -148,7 +125,7 @@ namespace TORMEZO.core.form.task.detail.project
             // SetProjectDescription can be called before Load has run the language handler, so the
             // None word is fetched here. Unlike the handler, this path has no English fallback.
             if (m_NoneString == null)
-                m_NoneString = TORMEZOLanguageHelper.GetTORMEZOLanguage().Commons_None;
+                m_NoneString = WMDSLanguageHelper.GetWMDSLanguage().Commons_None;
 
             String name = m_NoneString;
             String device_model = m_NoneString;

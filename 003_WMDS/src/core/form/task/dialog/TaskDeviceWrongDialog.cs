@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TORMEZO.core.data.obj.task;
-using TORMEZO.core.form.help;
-using TORMEZO.core.setting;
-using TORMEZO.core.setting.help;
-using TORMEZO.info;
+using WMDS.core.data.obj.task;
+using WMDS.core.form.help;
+using WMDS.core.setting;
+using WMDS.core.setting.help;
+using WMDS.info;
 
-namespace TORMEZO.core.form.task.dialog
+namespace WMDS.core.form.task.dialog
 {
     public partial class TaskDeviceWrongDialog : Form
     {
@@ -22,11 +22,11 @@ namespace TORMEZO.core.form.task.dialog
             // at runtime.
             if (ProgramCore._IsDesignMode) return;
 
-            Icon = TORMEZOInfo.KEY_ICON_TASK;
+            Icon = WMDSInfo.KEY_ICON_TASK;
             panTitle.BackColor = System.Drawing.Color.White;
 
             //Language
-            var language = TORMEZOLanguageHelper.GetTORMEZOLanguage();
+            var language = WMDSLanguageHelper.GetWMDSLanguage();
             // Subscribing keeps the texts in step with later language changes. The direct call
             // applies the current language now, passing it as sender because the handler casts
             // sender.
@@ -36,8 +36,8 @@ namespace TORMEZO.core.form.task.dialog
 
         private void language_SettingUpdated(object sender, System.EventArgs e)
         {
-            // Sender must be an TORMEZOLanguage, or this cast throws.
-            var language = (TORMEZOLanguage)sender;
+            // Sender must be an WMDSLanguage, or this cast throws.
+            var language = (WMDSLanguage)sender;
             FormStringHelper.SetUIText(this, language.Features_Task);
             FormStringHelper.SetUIText(btnOK, language.Button_OK);
             FormStringHelper.SetUIText(btnCancel, language.Button_Cancel);
