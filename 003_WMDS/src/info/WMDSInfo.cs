@@ -127,9 +127,10 @@ namespace WMDS.info
 
         /// <summary>
         /// Evaluated when the class is first used, so the product information must already be set
-        /// or the folders fall under "C:\Unknown".
+        /// or the folders fall under "C:\Unknown". Off Windows the drive is the local application
+        /// data folder, where the "\\" joins resolve under MONO_IOMAP.
         /// </summary>
-        public static String KEY_DATA_PATH = "C:\\" + WMDSProductFactory.GetCompanyName();
+        public static String KEY_DATA_PATH = (Path.DirectorySeparatorChar == '\\' ? "C:" : Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)) + "\\" + WMDSProductFactory.GetCompanyName();
         public static String KEY_DATA_PATH_WMDS = KEY_DATA_PATH + "\\WMDS";
         public static String KEY_DATA_PATH_MDS = KEY_DATA_PATH + "\\MDS";
         public static String KEY_DATA_PATH_ADC = KEY_DATA_PATH + "\\ADC";

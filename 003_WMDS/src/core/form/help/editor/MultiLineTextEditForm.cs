@@ -2,13 +2,10 @@ using DevComponents.DotNetBar;
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using WMDS.core.form.help.error;
 using WMDS.core.setting.help;
 using WMDS.info;
 using WMDS.core.form.help;
-using WMDS.core.form.error.inspect;
 using WMDS.core.setting;
-using DorriLor.commons.help.editor.inspector.widget;
 
 namespace WMDS.core.form.help.editor
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using WMDS.core.form.help.error;
 using DevComponents.DotNetBar;
 
 namespace WMDS.core.form.help.editor
