@@ -1,4 +1,3 @@
-using WMDS.core.form.cell;
 namespace WMDS.core.form.table
 {
     partial class Device2ListSmallPanel

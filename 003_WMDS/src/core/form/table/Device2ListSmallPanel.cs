@@ -3,25 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WMDS.core;
-using WMDS.core.exceptionhandling;
-using WMDS.core.logging;
 using WMDS.core.system;
-using WMDS.core.system.security;
-using WMDS.core.form.cell;
 using WMDS.core.form.table;
 using WMDS.core.form.help;
-using WMDS.core.system.value;
-using WMDS.core.define;
 using WMDS.core.data.obj;
-using WMDS.core.data.obj.key;
 using WMDS.core.data.obj.task;
-using WMDS.core.db;
-using WMDS.core.es;
-using WMDS.core.data.obj.grp;
-using WMDS.core.os.filesystem;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
-using WMDS.core.savedata;
 using WMDS.core.system.trans.data;
 
 namespace WMDS.core.form.table

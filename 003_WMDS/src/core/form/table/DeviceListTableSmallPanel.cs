@@ -11,16 +11,10 @@ using WMDS.core.system.trans.data;
 using WMDS.info;
 using WMDS.core;
 using WMDS.core.form;
-using WMDS.core.form.dialog;
 using WMDS.core.form.help;
-using WMDS.core.form.item;
-using WMDS.core.http.help;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
 using WMDS.core.system;
-using WMDS.core.system.op;
-using WMDS.core.system.op.trans.op;
-using WMDS.core.dm.data.core;
 
 namespace WMDS.core.form.table
 {

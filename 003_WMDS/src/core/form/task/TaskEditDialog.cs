@@ -127,10 +127,10 @@ namespace WMDS.core.form.task
 
 			if (updatedTask != null)
 			{
-				// A scheduled task whose run time is already past is rejected. "Now" tasks skip
-				// the check, because GetUpdatedTask sets TaskScheduleDate only for non-Now
+				// A scheduled task whose run time is already past is rejected. NoSchedule tasks skip
+				// the check, because GetUpdatedTask sets TaskScheduleDate only for other
 				// schedules.
-				if (!updatedTask.TaskSchedule.GetTaskScheduleType().Equals(TaskScheduleType.Now) &&
+				if (!updatedTask.TaskSchedule.GetTaskScheduleType().Equals(TaskScheduleType.NoSchedule) &&
 					updatedTask.TaskScheduleDate < DateTime.Now)
 				{
 					WMDSLanguage wmdsLanguage1 = AbstractXMLSetting<WMDSLanguage>.GetInstance();
@@ -219,8 +219,8 @@ namespace WMDS.core.form.task
 					TaskDAO.GetInstance().UpdateTask(updatedTask);
 
 					// IsDiffusion is set only in the MDS/ADC branch above, so other task types are
-					// never redeployed here. "Now" tasks are not redeployed either.
-					if (IsDiffusion && (!updatedTask.TaskSchedule.GetTaskScheduleType().Equals(TaskScheduleType.Now)))
+					// never redeployed here. NoSchedule tasks are not redeployed either.
+					if (IsDiffusion && (!updatedTask.TaskSchedule.GetTaskScheduleType().Equals(TaskScheduleType.NoSchedule)))
 					{
 						ReDeploy(updatedTask);
 					}

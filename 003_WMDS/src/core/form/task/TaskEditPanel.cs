@@ -228,10 +228,10 @@ namespace WMDS.core.form.task
             }
 
             m_UpdatedTask.TaskSchedule = panSchedule.GetTaskSchedule();
-            // A non-Now schedule turns the schedule status On and copies its run time into
-            // TaskScheduleDate. For Now, the status goes Off and TaskScheduleDate is left
+            // A schedule other than NoSchedule turns the schedule status On and copies its run time into
+            // TaskScheduleDate. For NoSchedule, the status goes Off and TaskScheduleDate is left
             // unchanged.
-            if (panSchedule.GetTaskScheduleType() != TaskScheduleType.Now)
+            if (panSchedule.GetTaskScheduleType() != TaskScheduleType.NoSchedule)
             {
                 m_UpdatedTask.SetTaskScheduleStatusType(TaskScheduleStatusType.On);
                 m_UpdatedTask.TaskScheduleDate = m_UpdatedTask.TaskSchedule.GetRunTime();

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using ProgramCore = WMDS.ProgramCore;
-using PortraitSerializerHelper = WMDS.core.ComponentModel.PortraitSerializerHelper;
 using WMDS.core.form.task.type;
 using WMDS.core.form.help;
 using WMDS.core.setting;
