@@ -25,7 +25,9 @@ namespace WMDS.Tests
     [Collection("WMDSData")]
     public class TaskEditingTests
     {
-        public TaskEditingTests()
+        public TaskEditingTests() { Init(); }
+
+        public static void Init()
         {
             WMDSTestFolder.Init();
             WMDSSetting.GetInstance().ADCPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ADC");

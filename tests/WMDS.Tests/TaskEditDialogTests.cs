@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WMDS.core.data;
+using WMDS.core.data.dao;
+using WMDS.core.data.obj.task;
+using WMDS.core.data.obj.task.type;
+using WMDS.core.form.task;
+using WMDS.core.form.task.type;
+using Xunit;
+
+namespace WMDS.Tests
+{
+    /// <summary>
+    /// The task dialog shown modally; a timer presses OK once it is up, notes the caption of any
+    /// message box the OK path shows and closes it, and cancels the dialog if OK left it open.
+    /// </summary>
+    [Collection("WMDSData")]
+    public class TaskEditDialogTests
+    {
+        private string m_MessageCaption;
+
+        public TaskEditDialogTests() { TaskEditingTests.Init(); }
+
+        private static Task MessageTask(string name)
+        {
+            Task task = Task.NewTask();
+            task.TaskName = name;
+            task.SetTaskType(TaskType.Message);
+            task.Message = "Hello";
+            task.AppendTaskDevice(TaskEditingTests.Device("msg-" + name, "RS50", 3));
+            return task;
+        }
+
+        private DialogResult PressOK(TaskEditType editType, Task task, Action<TaskEditDialog> edit)
+        {
+            TaskEditDialog dialog = new TaskEditDialog();
+            dialog.SetTaskEditType(editType);
+            dialog.SetTask(task);
+            Timer timer = new Timer { Interval = 300 };
+            bool pressed = false;
+            timer.Tick += delegate
+            {
+                Form messageBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog);
+                if (messageBox != null)
+                {
+                    m_MessageCaption = messageBox.Text;
+                    messageBox.Close();
+                }
+                else if (pressed)
+                {
+                    timer.Stop();
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+                else
+                {
+                    pressed = true;
+                    if (edit != null) edit(dialog);
+                    typeof(TaskEditDialog).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+            DialogResult result = dialog.ShowDialog();
+            timer.Stop();
+            return result;
+        }
+
+        private static Task StoredTask(string taskUID)
+        {
+            WMDSData stored = new WMDSData();
+            Assert.True(stored.ReLoad());
+            return stored.TaskList.Find(t => t.TaskUID == taskUID);
+        }
+
+        [Fact]
+        public void MessageTaskAddedThroughOK()
+        {
+            Task task = MessageTask("Message-add");
+
+            Assert.Equal(DialogResult.OK, PressOK(TaskEditType.Add, task, null));
+
+            Assert.Same(task, TaskDAO.GetInstance().GetTask(task.TaskUID));
+            Task stored = StoredTask(task.TaskUID);
+            Assert.Equal("Message-add", stored.TaskName);
+            Assert.Equal("Hello", stored.Message);
+            Assert.Equal(1, stored.TaskDeviceCount);
+        }
+
+        [Fact]
+        public void EditRenamesAndKeepsUID()
+        {
+            Task task = MessageTask("Before rename");
+            Assert.True(TaskDAO.GetInstance().AddTask(task));
+            string uid = task.TaskUID;
+
+            Assert.Equal(DialogResult.OK, PressOK(TaskEditType.Update, task, dialog =>
+                ((TextBox)FindControl(dialog, "txtTaskName")).Text = "After rename"));
+
+            Assert.Equal("After rename", TaskDAO.GetInstance().GetTask(uid).TaskName);
+            Assert.Equal("After rename", StoredTask(uid).TaskName);
+        }
+
+        [Fact]
+        public void PastScheduleDateRefused()
+        {
+            Task task = MessageTask("Past schedule");
+            task.TaskSchedule.SetTaskScheduleType(TaskScheduleType.Once_);
+            task.TaskSchedule.Date = task.TaskSchedule.Time = DateTime.Now.AddDays(-1);
+
+            Assert.Equal(DialogResult.Cancel, PressOK(TaskEditType.Add, task, null));
+
+            Assert.Equal(WMDS.core.setting.help.WMDSLanguageHelper.GetWMDSLanguage().TaskDeviceEditDialog_TaskScheduleDateMessage, m_MessageCaption);
+            Assert.Null(TaskDAO.GetInstance().GetTask(task.TaskUID));
+        }
+
+        private static Control FindControl(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).First();
+        }
+    }
+}
