@@ -14,8 +14,8 @@ using Xunit;
 namespace WMDS.Tests
 {
     /// <summary>
-    /// The task dialog shown modally; a timer presses OK once it is up, notes the caption of any
-    /// message box the OK path shows and closes it, and cancels the dialog if OK left it open.
+    /// The task dialog shown modally; a timer presses OK once it is up and cancels the dialog if OK
+    /// left it open, another notes the caption of a message box the OK path shows and closes it.
     /// </summary>
     [Collection("WMDSData")]
     public class TaskEditDialogTests
@@ -39,31 +39,28 @@ namespace WMDS.Tests
             TaskEditDialog dialog = new TaskEditDialog();
             dialog.SetTaskEditType(editType);
             dialog.SetTask(task);
-            Timer timer = new Timer { Interval = 300 };
-            bool pressed = false;
-            timer.Tick += delegate
+            // Two timers: a timer does not tick again while its own Tick runs, and the message
+            // box's loop runs inside the OK press.
+            Timer press = new Timer { Interval = 300 };
+            Timer watch = new Timer { Interval = 300 };
+            press.Tick += delegate
+            {
+                press.Stop();
+                if (edit != null) edit(dialog);
+                typeof(TaskEditDialog).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                if (dialog.DialogResult != DialogResult.OK) dialog.DialogResult = DialogResult.Cancel;
+            };
+            watch.Tick += delegate
             {
                 Form messageBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog);
-                if (messageBox != null)
-                {
-                    m_MessageCaption = messageBox.Text;
-                    messageBox.Close();
-                }
-                else if (pressed)
-                {
-                    timer.Stop();
-                    dialog.DialogResult = DialogResult.Cancel;
-                }
-                else
-                {
-                    pressed = true;
-                    if (edit != null) edit(dialog);
-                    typeof(TaskEditDialog).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
+                if (messageBox == null) return;
+                m_MessageCaption = messageBox.Text;
+                messageBox.Close();
             };
-            timer.Start();
+            press.Start();
+            watch.Start();
             DialogResult result = dialog.ShowDialog();
-            timer.Stop();
+            watch.Stop();
             return result;
         }
 
