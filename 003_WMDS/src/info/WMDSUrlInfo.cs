@@ -5,7 +5,7 @@ using WMDS.core.setting.help;
 using WMDS.core.data;
 using WMDS.core.setting;
 using log4net;
-using MidaNor.WebService;
+using System.Web.Services.Protocols;
 
 namespace WMDS.info
 {
@@ -33,7 +33,7 @@ namespace WMDS.info
         /// If setting the full service URL throws, it falls back to the bare product service URL
         /// without the asmx path.
         /// </summary>
-        public static bool UpdateServerURL(WMDSService wmdsService)
+        public static bool UpdateServerURL(WebClientProtocol wmdsService)
         {
             string url = WMDSSetting.GetInstance().GetWmdsSrv();
             if (String.IsNullOrEmpty(url))

@@ -9,7 +9,6 @@ using DorriLor.commons.help;
 using DorriLor.commons.help.file;
 using DorriLor.commons.help.file.setting;
 using WMDS.core.web_service;
-using MidaNor.WebService;
 using WMDS.core.system.trans.data;
 
 namespace WMDS.core.register

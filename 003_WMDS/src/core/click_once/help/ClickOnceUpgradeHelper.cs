@@ -75,9 +75,8 @@ namespace WMDS.core.click_once.help
             if (!ClickOnceInfo.IsNetworkDeployed)
                 return;
 
-            // Removes the pending-deployment registry key under the company name from
-            // ProductDefinition_B.
-            ClickOnceRegHelper.ClearClickOncePendingDeploymentRegistryKey(ProductDefinition_B.c_wmdsCompany);
+            // Removes the pending-deployment registry key under the product's company name.
+            ClickOnceRegHelper.ClearClickOncePendingDeploymentRegistryKey(WMDS.info.WMDSProductFactory.GetCompanyName());
         }
     }
 }

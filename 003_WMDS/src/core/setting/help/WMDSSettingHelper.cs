@@ -6,6 +6,7 @@ using WMDS.core.data;
 using WMDS.core.click_once;
 using WMDS.core.register;
 using WMDS.core.web_service;
+using WMDS.core.form.other;
 using WMDS.info;
 using DevComponents.DotNetBar;
 
