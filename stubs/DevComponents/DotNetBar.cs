@@ -303,6 +303,13 @@ namespace DevComponents.DotNetBar
     /// <summary>A property grid showing SelectedObject.</summary>
     public class AdvPropertyGrid : PropertyGrid, ISupportInitialize
     {
+        public AdvPropertyGrid()
+        {
+            // Mono's grid fails to sort by category when a property's display name is also the
+            // name of a category (the language texts have such), so the rows are alphabetical.
+            PropertySort = PropertySort.Alphabetical;
+        }
+
         public Color GridLinesColor { get; set; }
         public ePropertyGridHelpType HelpType { get; set; }
 

@@ -33,8 +33,9 @@ namespace DorriLor.help
 
             //use System.Management namespace  
             ManagementScope oMs = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\cimv2");
-            // This getter has no try block, so connection or query errors reach the caller,
-            // including callers that use it as a fallback.
+            // Where WMI is missing (Mono off Windows) Connect throws, and the serial stays "Unknown".
+            try
+            {
             oMs.Connect();
 
             ManagementObject oMo = new ManagementObject(oMs, new ManagementPath("Win32_BaseBoard.Tag=\"Base Board\""), new ObjectGetOptions());
@@ -49,6 +50,10 @@ namespace DorriLor.help
                 }
             }
             oMo.Dispose();
+            }
+            catch (Exception)
+            {
+            }
 
             return strSNOpj;
         }
