@@ -116,9 +116,16 @@ namespace WMDS.core.web_service
 
         private static string GetServiceURL()
         {
-            SoapHttpClientProtocol service = new SoapHttpClientProtocol();
+            ServiceURL service = new ServiceURL();
             WMDSUrlInfo.UpdateServerURL(service);
             return service.Url;
+        }
+
+        /// <summary>
+        /// Takes the URL WMDSUrlInfo sets on a web service client.
+        /// </summary>
+        private class ServiceURL : WebClientProtocol
+        {
         }
     }
 }
