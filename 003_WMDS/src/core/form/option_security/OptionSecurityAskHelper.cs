@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DorriLor.commons.help.file.setting;
 using WMDS.core.setting;
