@@ -37,6 +37,8 @@ namespace DorriLor.commons.type
         WPA_Personal,
 
         WPA2_Personal,
+
+        Undefined,
     }
 
 
@@ -69,6 +71,8 @@ namespace DorriLor.commons.type
         /// CCMP 的核心包括两个部分：计数器模式（Counter）和 CBC-MAC 发型计算公式        
         /// </summary>
         AES,
+
+        Undefined,
     }
 
 }

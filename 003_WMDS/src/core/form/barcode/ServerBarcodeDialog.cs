@@ -12,8 +12,6 @@ using DorriLor.commons.help.file.setting;
 
 using WMDS.core.form.help;
 using WMDS.core.form.option_security;
-using WMDS.core.helper;
-using WMDS.core.log;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
 using WMDS.info;

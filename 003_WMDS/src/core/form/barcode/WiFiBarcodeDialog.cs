@@ -17,7 +17,6 @@ using WMDS.core.form.help;
 
 
 using WMDS.info;
-using WMDS.mgt.service.OTR600;
 
 using WMDSReportLib.core.barcode;
 using WMDSReportLib.core.barcode.help;
