@@ -21,11 +21,6 @@ using MidaNor.core.data.obj.task;
 
 namespace WMDS.core.system.server.deployment.work.sending
 {
-    public delegate void SendingDeviceWorkerChangedEventHandler(object sender, SendingDeviceResult result);
-    public delegate void SendingDeviceWorkerFailedEventHandler(object sender, SendingDeviceResult result);
-    public delegate void SendingDeviceWorkerStoppedEventHandler(object sender, SendingDeviceResult result);
-
-
     public class SendingDeviceWorker : SleepWorkerObj
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(SendingDeviceWorker));
@@ -532,8 +527,9 @@ namespace WMDS.core.system.server.deployment.work.sending
                 return 0;
             }
 
+            // Only TaskDevices made for a device have a TaskDeviceVer; the others send version 0.
             TaskDeviceVer taskDeviceVer = TaskDeviceVerDAO.GetInstance().GetTaskDeviceVer(taskDevice.TaskDeviceUID);
-            byte[] cmdHead = deploymentPack.GetCommandHead(version, taskDevice.TaskDeviceUID, taskDeviceVer.DeployeVersion);
+            byte[] cmdHead = deploymentPack.GetCommandHead(version, taskDevice.TaskDeviceUID, taskDeviceVer == null ? 0 : taskDeviceVer.DeployeVersion);
             if (cmdHead == null)
             {
                 return 0;
