@@ -14,8 +14,8 @@ using Xunit;
 namespace WMDS.Tests
 {
     /// <summary>
-    /// The task dialog shown modally; a timer presses OK once it is up and cancels the dialog if OK
-    /// left it open, another notes the caption of a message box the OK path shows and closes it.
+    /// The task dialog shown modally; once it is up OK is pressed, and the dialog is cancelled if OK
+    /// left it open. The caption of a message box the OK path shows is noted and the box closed.
     /// </summary>
     [Collection("WMDSData")]
     public class TaskEditDialogTests
@@ -39,10 +39,9 @@ namespace WMDS.Tests
             TaskEditDialog dialog = new TaskEditDialog();
             dialog.SetTaskEditType(editType);
             dialog.SetTask(task);
-            // Two timers: a timer does not tick again while its own Tick runs, and the message
-            // box's loop runs inside the OK press.
+            // OK is pressed from a timer of its own, so that Ui's timer is free to answer the
+            // message box the OK path may show.
             Timer press = new Timer { Interval = 300 };
-            Timer watch = new Timer { Interval = 300 };
             press.Tick += delegate
             {
                 press.Stop();
@@ -50,17 +49,8 @@ namespace WMDS.Tests
                 typeof(TaskEditDialog).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
                 if (dialog.DialogResult != DialogResult.OK) dialog.DialogResult = DialogResult.Cancel;
             };
-            watch.Tick += delegate
-            {
-                Form messageBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog);
-                if (messageBox == null) return;
-                m_MessageCaption = messageBox.Text;
-                messageBox.Close();
-            };
-            press.Start();
-            watch.Start();
+            Ui.Answer(form => press.Start(), messageBox => { m_MessageCaption = messageBox.Text; messageBox.Close(); });
             DialogResult result = dialog.ShowDialog();
-            watch.Stop();
             return result;
         }
 

@@ -92,16 +92,11 @@ namespace WMDS.Tests
             task.AppendTaskDevice(Device("model-ok", "RS50", 3));
             task.AppendTaskDevice(Device("model-other", "CP60", 1));
             string[] listed = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate
+            Ui.Answer(form =>
             {
-                TransDeviceWrongDialog dialog = Application.OpenForms.OfType<TransDeviceWrongDialog>().FirstOrDefault();
-                if (dialog == null) return;
-                timer.Stop();
-                listed = dialog.GetDeviceList().Select(d => d.DeviceUID).ToArray();
-                dialog.DialogResult = DialogResult.Cancel;
-            };
-            timer.Start();
+                listed = ((TransDeviceWrongDialog)form).GetDeviceList().Select(d => d.DeviceUID).ToArray();
+                form.DialogResult = DialogResult.Cancel;
+            });
 
             Assert.False(TransDeviceWrongHelper.CheckTransDeviceForNotSameDeviceModel(task, false));
             Assert.Equal(new[] { "model-other" }, listed);
