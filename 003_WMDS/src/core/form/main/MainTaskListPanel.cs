@@ -5,18 +5,15 @@ using DevComponents.DotNetBar.Controls;
 
 using WMDS.core.form.main.table;
 using WMDS.core.setting;
-using WMDS.core.form.main.popup;
 using WMDS.core.data;
 using WMDS.core.data.dao;
 using WMDS.core.data.dao.type;
-using WMDS.core.form.manage.device;
 using WMDS.core.data.obj.task;
 using WMDS.core.setting.help;
 
 using DorriLor.commons.help;
 using DorriLor.commons.help.file.setting;
 using WMDS.core.form.help;
-using WMDS.core.data.obj.type.taskdevice;
 
 namespace WMDS.core.form.main
 {
@@ -359,7 +356,7 @@ namespace WMDS.core.form.main
          private void RemoveDeployTask(Task task, String Original_TaskName)
       {
 
-           List<WMDS.core.data.obj.task.taskdevice.TaskDevice> TaskDevice_List = task.TaskDeviceList;
+           List<TaskDevice> TaskDevice_List = task.TaskDeviceList;
 
            // The task's current name is passed so the status dialog can find its entries.
            WMDS.core.form.manage.device_status.TaskStatusManagerDialog.GetInstance().Delete_TaskDevice(task, Original_TaskName);
