@@ -1,6 +1,5 @@
 using log4net;
 using System.Diagnostics;
-using WMDS.core.form.help.error;
 
 /// <summary>
 /// 程序运行性能计数器帮助类
