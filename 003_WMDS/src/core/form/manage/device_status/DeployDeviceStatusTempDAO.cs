@@ -5,17 +5,7 @@ using WMDS.core.data.obj.task;
 using WMDS.core.form.manage.device_status.data;
 using log4net;
 using WMDS.core.manage;
-using WMDS.core.storage;
-using WMDS.core.storage.tools;
-using WMDS.data.obj.storage;
-using WMDS.core.data.obj.device;
-using VELVENIA.productcore.stuff;
-using WMDS.core.form.manage.storage;
-using WMDS.common.storage.bin;
-using WMDS.common.tools;
-using WMDS.ProductCore;
-using WMDS.core.form.user;
-using WMDS.data.obj;
+using WMDS.core.data.obj.task.type;
 
 namespace WMDS.core.form.manage.device_status
 {
@@ -75,7 +65,7 @@ namespace WMDS.core.form.manage.device_status
             }
 
             //只有当前时刻可执行的任务才加到队列里边
-            if (task.TaskSchedule.GetTaskScheduleType() == TaskScheduleType.Now || task.TaskScheduleDate < DateTime.Now)
+            if (task.TaskSchedule.GetTaskScheduleType() == TaskScheduleType.NoSchedule || task.TaskScheduleDate < DateTime.Now)
             {
                 DeployDeviceStatusTemp deployDeviceStatusTemp = DeployDeviceStatusTemp.NewDeployDeviceStatusTemp(task, taskDeviceList);
                 m_DeployDeviceStatusTempList.Add(deployDeviceStatusTemp);

@@ -8,8 +8,6 @@ using WMDS.core.setting;
 using WMDS.core.setting.help;
 using WMDS.core.data.dao.type;
 using WMDS.core.data.obj.task;
-using WMDS.core.data.exp;
-using WMDS.core.data.obj.device.entity;
 using MidaNor.Properties;
 using WMDSReportLib.core.help;
 using WMDSReportLib.core.type;
@@ -246,9 +244,9 @@ namespace WMDS.core.form.manage.device_status
         {
             switch (type)
             {
-                case DataChangedEventType.Insert:
-                case DataChangedEventType.Update:
-                case DataChangedEventType.Delete:
+                case DataChangedEventType.Added:
+                case DataChangedEventType.Updated:
+                case DataChangedEventType.Deleted:
                     init_cobTask();
                     break;
 

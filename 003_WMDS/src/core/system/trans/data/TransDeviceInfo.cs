@@ -3,12 +3,16 @@ using System;
 namespace WMDS.core.system.trans.data
 {
     /// <summary>
-    /// Device information request (TransDataType.TransDeviceInfo). Only its envelope is used so far.
+    /// Device information for the device (TransDataType.TransDeviceInfo): the name edited for it.
     /// </summary>
     [Serializable]
     public class TransDeviceInfo : TransObj
     {
         private static log4net.ILog log = log4net.LogManager.GetLogger(typeof(TransDeviceInfo));
+
+        public string DeviceUID { get; set; }
+
+        public string DeviceCustomName { get; set; }
 
         /// <summary>
         /// Null when the data cannot be deserialized; the error is logged.

@@ -5,7 +5,6 @@ using WMDS.core.data.obj;
 using WMDS.core.data.obj.task;
 using WMDS.core.setting.help;
 using WMDS.core.system.trans.data;
-using WMDS.global;
 using MidaNor.core.data.dao;
 
 namespace WMDS.core.form.manage.device_status.help {
