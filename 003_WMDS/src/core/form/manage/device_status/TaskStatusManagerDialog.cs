@@ -872,6 +872,7 @@ namespace WMDS.core.form.manage.device_status
             // 
             this.barTask.Dock = DockStyle.Top;
             this.barTask.Name = "barTask";
+            this.barTask.Size = new System.Drawing.Size(1200, 32);
             this.barTask.Stretch = true;
             this.barTask.Items.AddRange(new BaseItem[] {
                 this.btnRedeploy,

@@ -1,0 +1,272 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using DeviceAgent;
+using UglyToad.PdfPig;
+using WMDS.core.data.dao;
+using WMDS.core.data.dao.manager;
+using WMDS.core.data.help;
+using WMDS.core.data.obj.task;
+using WMDS.core.data.obj.task.type;
+using WMDS.core.form.manage.device_status;
+using WMDS.core.form.manage.device_status.data;
+using WMDS.core.setting;
+using WMDS.core.setting.help;
+using WMDS.core.system.server.Deployment;
+using WMDS.core.system.trans.data;
+using WMDS.core.zip;
+using WMDS.info;
+using Xunit;
+
+namespace WMDS.Tests
+{
+    /// <summary>
+    /// The task status manager as the program runs it: on a UI thread of its own, with the
+    /// deployment server on a free port and stand-in devices connecting over 127.0.0.1.
+    /// </summary>
+    [Collection("WMDSData")]
+    public class TaskStatusManagerTests
+    {
+        private static TaskStatusManagerDialog s_Dialog;
+        private static int s_Port;
+        private static readonly string s_ADCPath = Path.Combine(WMDSTestFolder.Root, "ADC");
+
+        /// <summary>
+        /// The ADC folder holds the sample project and Big, a project of 24 MB that takes seconds
+        /// to send.
+        /// </summary>
+        public TaskStatusManagerTests()
+        {
+            TaskEditingTests.Init();
+            Start();
+            string sample = Path.Combine(WMDSSetting.GetInstance().ADCPath, "Sample");
+            WMDSSetting.GetInstance().ADCPath = s_ADCPath;
+            if (Directory.Exists(s_ADCPath))
+            {
+                return;
+            }
+            foreach (string file in Directory.GetFiles(sample))
+            {
+                Directory.CreateDirectory(Path.Combine(s_ADCPath, "Sample"));
+                File.Copy(file, Path.Combine(s_ADCPath, "Sample", Path.GetFileName(file)));
+            }
+            string big = Path.Combine(s_ADCPath, "Big");
+            Directory.CreateDirectory(big);
+            File.WriteAllText(Path.Combine(big, "Description.json"), "{\"ProjectName\":\"Big\",\"DeviceName\":\"RS50\",\"DeviceOSType\":3}");
+            byte[] data = new byte[24 * 1024 * 1024];
+            new Random(1).NextBytes(data);
+            File.WriteAllBytes(Path.Combine(big, "big.bin"), data);
+        }
+
+        /// <summary>
+        /// Every test using the dialog calls this first: the dialog then lives on a thread that
+        /// pumps its messages, as it does in the program.
+        /// </summary>
+        public static TaskStatusManagerDialog Start()
+        {
+            if (s_Dialog != null)
+            {
+                return s_Dialog;
+            }
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            s_Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Assert.True(DeploymentServer.GetInstance().Start(s_Port));
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(delegate ()
+            {
+                s_Dialog = TaskStatusManagerDialog.GetInstance();
+                s_Dialog.ShowDialogEx(false, 2);
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return s_Dialog;
+        }
+
+        private static T Ui<T>(Func<T> function)
+        {
+            IAsyncResult result = s_Dialog.BeginInvoke(function);
+            Assert.True(result.AsyncWaitHandle.WaitOne(30000), "UI thread busy");
+            return (T)s_Dialog.EndInvoke(result);
+        }
+
+        private static void Ui(Action action)
+        {
+            Ui(delegate { action(); return true; });
+        }
+
+        private static void Until(Func<bool> condition, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Ui(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(200);
+            }
+        }
+
+        private static Agent Connect(string uid, string clientVersion)
+        {
+            Agent agent = new Agent(uid, uid, "RS50", Path.Combine(WMDSTestFolder.Root, "device_" + uid));
+            agent.Device["MDSClientVersion"] = clientVersion;
+            agent.Connect("127.0.0.1", s_Port);
+            Until(() => TransDeviceDAO.GetInstance().GetTransDevice(uid) != null && TransDeviceDAO.GetInstance().GetTransDevice(uid).DeviceConnected, 20);
+            return agent;
+        }
+
+        private static Task Deploy(string project, params string[] uids)
+        {
+            Task task = TaskEditingTests.SampleTask(project + " to " + string.Join(",", uids));
+            task.ProjectName = project;
+            foreach (string uid in uids)
+            {
+                task.AppendTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice(uid));
+            }
+            TaskDAO.GetInstance().AddTask(task);
+            Assert.True(TaskSystemZipFileHelper.CreateZipFile(task) > 0);
+            task.TaskActivatedDate = DateTime.Now;
+            Ui(() => s_Dialog.AddTask(task, task.TaskDeviceList, false));
+            return task;
+        }
+
+        private static TaskDevice Row(Task task, string uid)
+        {
+            return TaskStatusManagerTable.GetInstance().GetDBTaskDevice(task.TaskUID, "row", uid);
+        }
+
+        private static void Click(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                ToolStrip strip = control as ToolStrip;
+                ToolStripItem item = strip == null ? null : strip.Items.Cast<ToolStripItem>().FirstOrDefault(i => i.Text == text);
+                if (item != null)
+                {
+                    item.PerformClick();
+                    return;
+                }
+                Click(control, text);
+            }
+        }
+
+        private static WMDSLanguage Language { get { return WMDSLanguageHelper.GetWMDSLanguage(); } }
+
+        [Fact]
+        public void ProjectTaskReachesTheDeviceAndItsRowIsKept()
+        {
+            Agent agent = Connect("deploy-1", "1.3.0");
+            Task task = Deploy("Sample", "deploy-1");
+            Until(() => Row(task, "deploy-1").TaskStatusMessageID == 101, 60);
+            Assert.Equal(Language.TaskStatusMessage_TransferSucceeded, Row(task, "deploy-1").DeploymentMessage);
+            Assert.Contains("Sample", agent.Projects);
+            Assert.Single(Directory.GetFiles(agent.Folder, "Settings.txt", SearchOption.AllDirectories));
+            Assert.Contains(TaskStatusManagerDAO.GetInstance().GetTaskStatusList(), r => r.TaskUID == task.TaskUID && r.DeviceUID == "deploy-1");
+            agent.Close();
+        }
+
+        [Fact]
+        public void DeviceRefusedByACheckKeepsItsMessageAndGetsNothing()
+        {
+            Agent agent = Connect("refused-1", "0.0.0");
+            Task task = Deploy("Sample", "refused-1");
+            Assert.Equal(403, Ui(() => Row(task, "refused-1").TaskStatusMessageID));
+            Assert.Equal(Language.TaskConditionMessage_NoCoreClientFound, Ui(() => Row(task, "refused-1").DeploymentMessage));
+            Thread.Sleep(5000);
+            Assert.Empty(agent.Projects);
+            agent.Close();
+        }
+
+        [Fact]
+        public void ScheduledTaskIsNotSentBeforeItsDate()
+        {
+            Agent agent = Connect("schedule-1", "1.3.0");
+            Task task = TaskEditingTests.SampleTask("Scheduled");
+            task.AppendTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice("schedule-1"));
+            task.SetTaskScheduleStatusType(TaskScheduleStatusType.On);
+            task.TaskSchedule.SetTaskScheduleType(TaskScheduleType.Once_);
+            task.TaskScheduleDate = DateTime.Now.AddHours(1);
+            task.TaskStatusMessageID = 410;
+            TaskDAO.GetInstance().AddTask(task);
+            Ui(() => s_Dialog.AddTask(task, task.TaskDeviceList, false));
+            Thread.Sleep(8000);
+            Assert.Equal(410, Ui(() => Row(task, "schedule-1").TaskStatusMessageID));
+            Assert.True(Ui(() => s_Dialog.GetScheduleOn(TaskEditingTests.SampleTask("Other"))) == false);
+            Assert.False(Ui(() => s_Dialog.IsDeployingMore()));
+            Assert.Empty(agent.Projects);
+            agent.Close();
+        }
+
+        [Fact]
+        public void StopEndsTheDeployment()
+        {
+            Agent agent = Connect("stop-1", "1.3.0");
+            Task task = Deploy("Big", "stop-1");
+            Until(() => Row(task, "stop-1").DeploymentProgress > 0, 60);
+            Assert.True(Ui(() => s_Dialog.IsDeployingMore()));
+            Ui(delegate
+            {
+                Row(task, "stop-1").UI_Selected = true;
+                Click(s_Dialog, Language.Button_Stop);
+            });
+            Until(() => Row(task, "stop-1").TaskStatusMessageID == 103, 60);
+            Assert.Empty(agent.Projects);
+        }
+
+        [Fact]
+        public void OfflineDeviceIsCachedAndSentWhenItConnects()
+        {
+            TransDevice device = new TransDevice { DeviceUID = "cache-1", DeviceName = "cache-1", DeviceModel = "RS50", DeviceOSType = 3, MDSClientVersion = "1.3.0", DeviceUserDataFreeSpace = 4, Allowed = true };
+            TransDeviceDAO.GetInstance().AddTransDevice(device);
+            Task task = Deploy("Sample", "cache-1");
+            Until(() => Row(task, "cache-1").TaskStatusMessageID == 404, 60);
+            Assert.Equal(Language.TaskConditionMessage_TheDeviceIsNotConnectedToTheServer, Ui(() => Row(task, "cache-1").DeploymentMessage));
+            Assert.Contains(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "cache-1");
+
+            Agent agent = Connect("cache-1", "1.3.0");
+            DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("cache-1"));
+            Ui(() => s_Dialog.AddTask(retry.Task, retry.TaskDeviceList, true));
+            Until(() => Row(task, "cache-1").TaskStatusMessageID == 101, 60);
+            Assert.Contains("Sample", agent.Projects);
+            Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "cache-1");
+            agent.Close();
+        }
+
+        [Fact]
+        public void PdfAndExcelReportsHoldEachDeviceStatus()
+        {
+            TransDeviceDAO.GetInstance().AddTransDevice(new TransDevice { DeviceUID = "report-1", DeviceName = "report-1", DeviceModel = "RS50", DeviceOSType = 3, Allowed = true });
+            TransDeviceDAO.GetInstance().AddTransDevice(new TransDevice { DeviceUID = "report-2", DeviceName = "report-2", DeviceModel = "RS50", DeviceOSType = 3, Allowed = true, MDSClientVersion = "1.3.0" });
+            Deploy("Sample", "report-1", "report-2");
+            string folder = WMDSFilePath.GetReportFilePath();
+            Button open = (Button)s_Dialog.Controls.Find("btnOpenReport", true)[0];
+            ComboBox format = (ComboBox)s_Dialog.Controls.Find("cobReportFormat", true)[0];
+            Ui(() => open.PerformClick());
+            Ui(delegate { format.SelectedIndex = 1; open.PerformClick(); });
+            string pdf = Directory.GetFiles(folder, "*.pdf").Single();
+            string xls = Directory.GetFiles(folder, "*.xls").Single();
+            using (PdfDocument document = PdfDocument.Open(pdf))
+            {
+                string text = string.Join("", document.GetPages().Select(p => p.Text)).Replace(" ", "");
+                Assert.Contains("report-1", text);
+                Assert.Contains("report-2", text);
+                Assert.Contains(Language.TaskConditionMessage_NoCoreClientFound.Replace(" ", ""), text);
+            }
+            using (XLWorkbook book = new XLWorkbook(File.OpenRead(xls)))
+            {
+                var rows = book.Worksheet(1).RowsUsed().Select(r => string.Join("|", r.Cells().Select(c => c.GetString()))).ToList();
+                Assert.Contains(rows, r => r.Contains("report-1") && r.Contains(Language.TaskConditionMessage_NoCoreClientFound));
+                Assert.Contains(rows, r => r.Contains("report-2") && r.Contains(Language.TaskConditionMessage_DeviceStorageDoesNotHaveEnoughSpace));
+            }
+        }
+    }
+}
