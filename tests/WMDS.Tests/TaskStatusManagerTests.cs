@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using ClosedXML.Excel;
@@ -17,7 +15,6 @@ using WMDS.core.form.manage.device_status;
 using WMDS.core.form.manage.device_status.data;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
-using WMDS.core.system.server.Deployment;
 using WMDS.core.system.trans.data;
 using WMDS.core.zip;
 using WMDS.info;
@@ -30,7 +27,7 @@ namespace WMDS.Tests
     /// deployment server on a free port and stand-in devices connecting over 127.0.0.1.
     /// </summary>
     [Collection("WMDSData")]
-    public class TaskStatusManagerTests
+    public class TaskStatusManagerTests : IClassFixture<DeploymentServerFixture>
     {
         private static TaskStatusManagerDialog s_Dialog;
         private static int s_Port;
@@ -40,8 +37,9 @@ namespace WMDS.Tests
         /// The ADC folder holds the sample project and Big, a project of 24 MB that takes seconds
         /// to send.
         /// </summary>
-        public TaskStatusManagerTests()
+        public TaskStatusManagerTests(DeploymentServerFixture server)
         {
+            s_Port = server.Port;
             TaskEditingTests.Init();
             Start();
             string sample = Path.Combine(WMDSSetting.GetInstance().ADCPath, "Sample");
@@ -73,11 +71,6 @@ namespace WMDS.Tests
             {
                 return s_Dialog;
             }
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            s_Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            Assert.True(DeploymentServer.GetInstance().Start(s_Port));
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(delegate ()
             {
