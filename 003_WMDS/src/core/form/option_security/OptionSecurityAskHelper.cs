@@ -35,6 +35,9 @@ namespace WMDS.core.form.option_security
         public static bool btnAddDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_AddDeviceGroup); }
         public static bool btnEditDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_EditDeviceGroup); }
         public static bool btnDeleteDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_DeleteDeviceGroup); }
+        public static bool btnFindMyDeviceEnabled() { return IsEnabled(GetSetting().Security_FindMyDevice); }
+        public static bool btnRebootDeviceEnabled() { return IsEnabled(GetSetting().Security_RebootDevice); }
+        public static bool btnRemoteDesktopEnabled() { return IsEnabled(GetSetting().Security_RemoteDesktop); }
 
         private static WMDSSecuritySetting GetSetting()
         {
