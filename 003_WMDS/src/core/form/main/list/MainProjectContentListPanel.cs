@@ -79,8 +79,8 @@ namespace WMDS.core.form.main.list
             // becomes Unknown but still gets a button.
             switch (deviceOSType)
             {
-                case DeviceOSType.WindowsSmartDevice2003:
-                case DeviceOSType.WindowsSmartDevice2013:
+                case DeviceOSType.CE:
+                case DeviceOSType.WEH:
                     projectDescription.TaskType = TaskType.MDS;
                     break;
 

@@ -11,14 +11,9 @@ using WMDS.core.data.dao.manager;
 using WMDS.core.data.obj;
 using WMDS.core.data.obj.task;
 using WMDS.core.data.obj.task.type;
-using WMDS.core.data.obj.task.type.detail;
-using WMDS.core.data.obj.type;
-using WMDS.core.data.property;
-using WMDS.core.data.tree.node;
 using WMDS.core.form.help;
 using WMDS.core.form.manage.device_info.data;
 using WMDS.core.setting;
-using WMDS.core.setting.data;
 using WMDS.core.setting.help;
 using WMDS.core.system.trans.data;
 namespace WMDS.core.form.manage.device_info

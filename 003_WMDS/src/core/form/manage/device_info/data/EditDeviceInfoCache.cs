@@ -1,4 +1,3 @@
-using WMDS.core.data.property;
 using WMDS.core.setting;
 using WMDS.core.system.trans.data;
 namespace WMDS.core.form.manage.device_info.data
