@@ -1,0 +1,96 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using WMDS.core.data.dao;
+using WMDS.core.data.obj.task;
+using WMDS.core.form.main;
+using WMDS.core.form.main.table;
+using WMDS.core.system.trans.data;
+using Xunit;
+
+namespace WMDS.Tests
+{
+    [Collection("WMDSData")]
+    public class MainContextPanelTests
+    {
+        public MainContextPanelTests() { WMDSTestFolder.Init(); }
+
+        private static Form Show(MainContextPanel panel)
+        {
+            Form form = new Form { Size = new Size(1400, 600) };
+            panel.Dock = DockStyle.Fill;
+            form.Controls.Add(panel);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static MainDeviceListTablePanel CurrentTable(MainContextPanel panel)
+        {
+            return (MainDeviceListTablePanel)typeof(MainContextPanel).GetMethod("GetCurrentDeviceListTablePanel",
+                BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, null);
+        }
+
+        /// <summary>
+        /// The device as the deployment server stores it, and as a copy read from its pack.
+        /// </summary>
+        private static TransDevice Connect(MainContextPanel panel, string uid)
+        {
+            TransDevice device = new TransDevice { DeviceUID = uid, DeviceName = "Device " + uid, DeviceModel = "RS50", DeviceOSType = 3 };
+            TransDeviceDAO.GetInstance().AddTransDevice(device);
+            Assert.True(panel.UpdateTransDevice(new TransDevice { DeviceUID = uid }));
+            return device;
+        }
+
+        [Fact]
+        public void ConnectedDeviceIsListedAndSelected()
+        {
+            using (MainContextPanel panel = new MainContextPanel())
+            using (Show(panel))
+            {
+                TransDevice device = Connect(panel, "ctx-1");
+                Assert.Contains(device, CurrentTable(panel).GetDeviceList());
+                Assert.DoesNotContain(device, panel.GetSelectedTransDeviceList());
+                device.UI_Selected = true;
+                Assert.Contains(device, panel.GetSelectedTransDeviceList());
+            }
+        }
+
+        [Fact]
+        public void RemovedDeviceLeavesTheListTheDataAndItsTasks()
+        {
+            using (MainContextPanel panel = new MainContextPanel())
+            using (Show(panel))
+            {
+                TransDevice device = Connect(panel, "ctx-2");
+                Task task = Task.NewTask();
+                task.AppendTaskDevice(device);
+                TaskDAO.GetInstance().AddTask(task);
+                device.UI_Selected = true;
+
+                // The confirmation is answered Yes once it shows.
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.Modal)
+                        {
+                            answer.Stop();
+                            form.DialogResult = DialogResult.Yes;
+                            return;
+                        }
+                    }
+                };
+                answer.Start();
+                typeof(MainContextPanel).GetMethod("btnRemoveSelectedDevice_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { null, EventArgs.Empty });
+
+                Assert.Null(TransDeviceDAO.GetInstance().GetTransDevice("ctx-2"));
+                Assert.Null(task.GetTaskDevice("ctx-2"));
+                Assert.DoesNotContain(device, CurrentTable(panel).GetDeviceList());
+            }
+        }
+    }
+}
