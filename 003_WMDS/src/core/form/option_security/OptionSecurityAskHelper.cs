@@ -35,6 +35,9 @@ namespace WMDS.core.form.option_security
         public static bool btnAddDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_AddDeviceGroup); }
         public static bool btnEditDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_EditDeviceGroup); }
         public static bool btnDeleteDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_DeleteDeviceGroup); }
+        public static bool btnRemoveSelectedDeviceEnabled() { return IsEnabled(GetSetting().Security_RemoveSelectedDevice); }
+        public static bool btnManageDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_ManageDeviceGroup); }
+        public static bool btnManageDeviceEnabled() { return IsEnabled(GetSetting().Security_ManageDevice); }
 
         private static WMDSSecuritySetting GetSetting()
         {
