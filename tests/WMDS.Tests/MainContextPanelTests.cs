@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -69,23 +68,9 @@ namespace WMDS.Tests
                 TaskDAO.GetInstance().AddTask(task);
                 device.UI_Selected = true;
 
-                // The confirmation is answered Yes once it shows.
-                Timer answer = new Timer { Interval = 200 };
-                answer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form.Modal)
-                        {
-                            answer.Stop();
-                            form.DialogResult = DialogResult.Yes;
-                            return;
-                        }
-                    }
-                };
-                answer.Start();
-                typeof(MainContextPanel).GetMethod("btnRemoveSelectedDevice_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(panel, new object[] { null, EventArgs.Empty });
+                Ui.Answer(form => form.DialogResult = DialogResult.Yes);
+                Ui.ClickItem(panel, "Remove selected device(s)");
+                Assert.Equal(0, Ui.Unanswered + Ui.Unexpected);
 
                 Assert.Null(TransDeviceDAO.GetInstance().GetTransDevice("ctx-2"));
                 Assert.Null(task.GetTaskDevice("ctx-2"));
