@@ -13,7 +13,15 @@ namespace DorriLor.help
         /// </summary>
         public static IntPtr FindWindow(string lpClassName, string lpWindowTitle)
         {
-            return WinApi.FindWindow(lpClassName, lpWindowTitle);
+            try
+            {
+                return WinApi.FindWindow(lpClassName, lpWindowTitle);
+            }
+            catch (TypeLoadException)
+            {
+                // No user32 off Windows: no window is found.
+                return IntPtr.Zero;
+            }
         }
 
         /// <summary>
@@ -35,7 +43,14 @@ namespace DorriLor.help
         /// <param name="hwnd"></param>
         public static void SetForegroundWindow(IntPtr hwnd)
         {
-            WinApi.SetForegroundWindow(hwnd);
+            try
+            {
+                WinApi.SetForegroundWindow(hwnd);
+            }
+            catch (TypeLoadException)
+            {
+                // No user32 off Windows: the window stays where it is.
+            }
         }
 
         /// <summary>

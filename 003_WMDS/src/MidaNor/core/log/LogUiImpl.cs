@@ -57,14 +57,15 @@ namespace MidaNor.core.log
         {
             if (String.IsNullOrEmpty(logFileLine)) { logFileLine = ""; }
 
-            // A call from another thread is passed to the box's UI thread with a blocking Invoke.
-            // Errors while appending there are swallowed.
+            // A call from another thread is passed to the box's UI thread without waiting for it:
+            // a blocking Invoke deadlocks when the UI thread logs at the same time. Errors while
+            // appending there are swallowed.
             if (m_LogBox.InvokeRequired)
             {
                 UpdateLogTextBoxCallBack d = UpdateLogUI;
                 if (m_LogBox != null)
                 {
-                    m_LogBox.Invoke(d, new object[] { logFileLine });
+                    m_LogBox.BeginInvoke(d, new object[] { logFileLine });
                 }
             }
             else

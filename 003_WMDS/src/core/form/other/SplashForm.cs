@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using WMDS.info;
 
@@ -11,7 +12,12 @@ namespace WMDS.core.form.other
     /// </summary>
     public class SplashForm : Form
     {
-        private readonly Timer timerClose = new Timer();
+        /// <summary>
+        /// Set once the splash form has appeared; ProgramCore waits for it.
+        /// </summary>
+        public static readonly ManualResetEvent s_Displayed = new ManualResetEvent(false);
+
+        private readonly System.Windows.Forms.Timer timerClose = new System.Windows.Forms.Timer();
 
         public SplashForm()
         {
@@ -28,6 +34,12 @@ namespace WMDS.core.form.other
             timerClose.Interval = 100;
             timerClose.Tick += timerClose_Tick;
             timerClose.Start();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            s_Displayed.Set();
         }
 
         private void timerClose_Tick(object sender, EventArgs e)
