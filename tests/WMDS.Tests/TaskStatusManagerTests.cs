@@ -218,19 +218,19 @@ namespace WMDS.Tests
         [Fact]
         public void OfflineDeviceIsCachedAndSentWhenItConnects()
         {
-            TransDevice device = new TransDevice { DeviceUID = "cache-1", DeviceName = "cache-1", DeviceModel = "RS50", DeviceOSType = 3, MDSClientVersion = "1.3.0", DeviceUserDataFreeSpace = 4, Allowed = true };
+            TransDevice device = new TransDevice { DeviceUID = "retry-1", DeviceName = "retry-1", DeviceModel = "RS50", DeviceOSType = 3, MDSClientVersion = "1.3.0", DeviceUserDataFreeSpace = 4, Allowed = true };
             TransDeviceDAO.GetInstance().AddTransDevice(device);
-            Task task = Deploy("Sample", "cache-1");
-            Until(() => Row(task, "cache-1").TaskStatusMessageID == 404, 60);
-            Assert.Equal(Language.TaskConditionMessage_TheDeviceIsNotConnectedToTheServer, Ui(() => Row(task, "cache-1").DeploymentMessage));
-            Assert.Contains(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "cache-1");
+            Task task = Deploy("Sample", "retry-1");
+            Until(() => Row(task, "retry-1").TaskStatusMessageID == 404, 60);
+            Assert.Equal(Language.TaskConditionMessage_TheDeviceIsNotConnectedToTheServer, Ui(() => Row(task, "retry-1").DeploymentMessage));
+            Assert.Contains(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
 
-            Agent agent = Connect("cache-1", "1.3.0");
-            DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("cache-1"));
+            Agent agent = Connect("retry-1", "1.3.0");
+            DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("retry-1"));
             Ui(() => s_Dialog.AddTask(retry.Task, retry.TaskDeviceList, true));
-            Until(() => Row(task, "cache-1").TaskStatusMessageID == 101, 60);
+            Until(() => Row(task, "retry-1").TaskStatusMessageID == 101, 60);
             Assert.Contains("Sample", agent.Projects);
-            Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "cache-1");
+            Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
             agent.Close();
         }
 
