@@ -137,21 +137,6 @@ namespace WMDS.Tests
             return TaskStatusManagerTable.GetInstance().GetDBTaskDevice(task.TaskUID, "row", uid);
         }
 
-        private static void Click(Control parent, string text)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                ToolStrip strip = control as ToolStrip;
-                ToolStripItem item = strip == null ? null : strip.Items.Cast<ToolStripItem>().FirstOrDefault(i => i.Text == text);
-                if (item != null)
-                {
-                    item.PerformClick();
-                    return;
-                }
-                Click(control, text);
-            }
-        }
-
         private static WMDSLanguage Language { get { return WMDSLanguageHelper.GetWMDSLanguage(); } }
 
         [Fact]
@@ -209,7 +194,7 @@ namespace WMDS.Tests
             Ui(delegate
             {
                 Row(task, "stop-1").UI_Selected = true;
-                Click(s_Dialog, Language.Button_Stop);
+                WMDS.Tests.Ui.ClickItem(s_Dialog, Language.Button_Stop);
             });
             Until(() => Row(task, "stop-1").TaskStatusMessageID == 103, 60);
             Assert.Empty(agent.Projects);
