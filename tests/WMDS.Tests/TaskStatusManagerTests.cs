@@ -137,21 +137,6 @@ namespace WMDS.Tests
             return TaskStatusManagerTable.GetInstance().GetDBTaskDevice(task.TaskUID, "row", uid);
         }
 
-        private static void Click(Control parent, string text)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                ToolStrip strip = control as ToolStrip;
-                ToolStripItem item = strip == null ? null : strip.Items.Cast<ToolStripItem>().FirstOrDefault(i => i.Text == text);
-                if (item != null)
-                {
-                    item.PerformClick();
-                    return;
-                }
-                Click(control, text);
-            }
-        }
-
         private static WMDSLanguage Language { get { return WMDSLanguageHelper.GetWMDSLanguage(); } }
 
         [Fact]
@@ -209,7 +194,7 @@ namespace WMDS.Tests
             Ui(delegate
             {
                 Row(task, "stop-1").UI_Selected = true;
-                Click(s_Dialog, Language.Button_Stop);
+                WMDS.Tests.Ui.ClickItem(s_Dialog, Language.Button_Stop);
             });
             Until(() => Row(task, "stop-1").TaskStatusMessageID == 103, 60);
             Assert.Empty(agent.Projects);
@@ -218,19 +203,19 @@ namespace WMDS.Tests
         [Fact]
         public void OfflineDeviceIsCachedAndSentWhenItConnects()
         {
-            TransDevice device = new TransDevice { DeviceUID = "cache-1", DeviceName = "cache-1", DeviceModel = "RS50", DeviceOSType = 3, MDSClientVersion = "1.3.0", DeviceUserDataFreeSpace = 4, Allowed = true };
+            TransDevice device = new TransDevice { DeviceUID = "retry-1", DeviceName = "retry-1", DeviceModel = "RS50", DeviceOSType = 3, MDSClientVersion = "1.3.0", DeviceUserDataFreeSpace = 4, Allowed = true };
             TransDeviceDAO.GetInstance().AddTransDevice(device);
-            Task task = Deploy("Sample", "cache-1");
-            Until(() => Row(task, "cache-1").TaskStatusMessageID == 404, 60);
-            Assert.Equal(Language.TaskConditionMessage_TheDeviceIsNotConnectedToTheServer, Ui(() => Row(task, "cache-1").DeploymentMessage));
-            Assert.Contains(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "cache-1");
+            Task task = Deploy("Sample", "retry-1");
+            Until(() => Row(task, "retry-1").TaskStatusMessageID == 404, 60);
+            Assert.Equal(Language.TaskConditionMessage_TheDeviceIsNotConnectedToTheServer, Ui(() => Row(task, "retry-1").DeploymentMessage));
+            Assert.Contains(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
 
-            Agent agent = Connect("cache-1", "1.3.0");
-            DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("cache-1"));
+            Agent agent = Connect("retry-1", "1.3.0");
+            DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("retry-1"));
             Ui(() => s_Dialog.AddTask(retry.Task, retry.TaskDeviceList, true));
-            Until(() => Row(task, "cache-1").TaskStatusMessageID == 101, 60);
+            Until(() => Row(task, "retry-1").TaskStatusMessageID == 101, 60);
             Assert.Contains("Sample", agent.Projects);
-            Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "cache-1");
+            Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
             agent.Close();
         }
 
