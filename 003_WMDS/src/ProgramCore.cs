@@ -13,10 +13,11 @@ using WMDS.core.form.other;
 using WMDS.core.setting.help;
 using WMDS.info;
 using MidaNor.core.log;
+using WMDSProductCoreLib;
 
 namespace WMDS
 {
-    public partial class ProgramCore
+    public class ProgramCore
     {
        
 
@@ -26,9 +27,13 @@ namespace WMDS
         /// </summary>
         private static readonly ILog log = LogManager.GetLogger(typeof(ProgramCore));
 
+        public static IWMDSProductInfo s_WMDSProductInfo = null;
+
         public static bool _bSplashEnabled = true;
 
         public static MainForm _MainForm = null;
+
+        public static bool _IsDesignMode = true;
 
         private static FileStream mFileStream = null;
 
@@ -54,6 +59,10 @@ namespace WMDS
                 //for log4net
                 this.init_log();
                 log.Info("Start WMDS...");
+                WMDSReportLib.core.help.PdfSetupHelper.Init();
+                // The servers hold a pool thread per worker and per device; each must start at once,
+                // or a device's first frames arrive before its reader runs.
+                ThreadPool.SetMinThreads(100, 100);
 
                 
                 Application.EnableVisualStyles();
@@ -79,9 +88,9 @@ namespace WMDS
                 _BW.RunWorkerAsync(0);              //Call Splash form
 
                 log.Debug("Run BackgroundWorker_3");
-                // A short pause gives the splash form time to appear before the slower start-up
-                // work begins.
-                ThreadHelper.Sleep(100);             //Wait Splash form be displayed
+                // The start-up work begins once the splash form has appeared (at most 10 s): under
+                // Mono, forms built on two threads at once crash the text layout.
+                SplashForm.s_Displayed.WaitOne(10000);             //Wait Splash form be displayed
 
 
                 log.Debug("Init()");

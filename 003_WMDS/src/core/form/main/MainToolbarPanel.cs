@@ -791,7 +791,7 @@ namespace WMDS.core.form.main
                     if (task.GetTaskScheduleStatusType() == TaskScheduleStatusType.On)
                     {
                         string message = StringHelper.ToString(language.TaskMessage_TaskScheduleOnMessage);
-                        task.TaskStatusMessageID = (int)TaskStatusMessageIDType.TaskStatusMessage_WaitScheduleOn;
+                        task.TaskStatusMessageID = (int)TaskStatusMessageIDType.TaskConditionMessage_TaskScheduleOn;
                         task.TaskMessage = message + task.TaskScheduleDate;
                     }
                     else

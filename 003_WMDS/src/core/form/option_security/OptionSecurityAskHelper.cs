@@ -35,6 +35,12 @@ namespace WMDS.core.form.option_security
         public static bool btnAddDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_AddDeviceGroup); }
         public static bool btnEditDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_EditDeviceGroup); }
         public static bool btnDeleteDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_DeleteDeviceGroup); }
+        public static bool btnFindMyDeviceEnabled() { return IsEnabled(GetSetting().Security_FindMyDevice); }
+        public static bool btnRebootDeviceEnabled() { return IsEnabled(GetSetting().Security_RebootDevice); }
+        public static bool btnRemoteDesktopEnabled() { return IsEnabled(GetSetting().Security_RemoteDesktop); }
+        public static bool btnRemoveSelectedDeviceEnabled() { return IsEnabled(GetSetting().Security_RemoveSelectedDevice); }
+        public static bool btnManageDeviceGroupEnabled() { return IsEnabled(GetSetting().Security_ManageDeviceGroup); }
+        public static bool btnManageDeviceEnabled() { return IsEnabled(GetSetting().Security_ManageDevice); }
 
         private static WMDSSecuritySetting GetSetting()
         {
