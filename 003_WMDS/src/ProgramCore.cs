@@ -85,6 +85,9 @@ namespace WMDS
                 _BW.DoWork += new DoWorkEventHandler(_BW_DoWork);
 
                 log.Debug("Run BackgroundWorker_2");
+                // Under Mono the first thread to make a WinForms synchronization context owns every
+                // later one's marshaling; it must be this thread, not the splash form's.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 _BW.RunWorkerAsync(0);              //Call Splash form
 
                 log.Debug("Run BackgroundWorker_3");
