@@ -60,9 +60,6 @@ namespace WMDS
                 this.init_log();
                 log.Info("Start WMDS...");
                 WMDSReportLib.core.help.PdfSetupHelper.Init();
-                // The servers hold a pool thread per worker and per device; each must start at once,
-                // or a device's first frames arrive before its reader runs.
-                ThreadPool.SetMinThreads(100, 100);
 
                 
                 Application.EnableVisualStyles();
