@@ -73,34 +73,43 @@ namespace WMDS.Tests
         [Fact]
         public void ServerBarcodesDecodeToTheCustomAddressAndThePdfIsWritten()
         {
-            string labels = ShowServerDialog("127.0.0.1", 4668);
-            Assert.Equal(new[] { "127.0.0.1", "4668" }, BarcodeLabelReaderHelper.ReadBarcodeData(labels).BarcodeData);
-            Assert.True(File.Exists(WMDSFilePath.GetServerIpPdfFile()));
+            Ui.Run(delegate
+            {
+                string labels = ShowServerDialog("127.0.0.1", 4668);
+                Assert.Equal(new[] { "127.0.0.1", "4668" }, BarcodeLabelReaderHelper.ReadBarcodeData(labels).BarcodeData);
+                Assert.True(File.Exists(WMDSFilePath.GetServerIpPdfFile()));
+            });
         }
 
         [Fact]
         public void EmptyCustomIpShowsNoBarcodesAndWritesNoPdf()
         {
-            Assert.Equal("", ShowServerDialog("", 4668));
-            Assert.False(File.Exists(WMDSFilePath.GetServerIpPdfFile()));
+            Ui.Run(delegate
+            {
+                Assert.Equal("", ShowServerDialog("", 4668));
+                Assert.False(File.Exists(WMDSFilePath.GetServerIpPdfFile()));
+            });
         }
 
         [Fact]
         public void WiFiBarcodesDecodeToTheSettingAndThePdfIsWritten()
         {
-            WMDSSetting setting = WMDSSetting.GetInstance();
-            setting.WiFiBarcodeNetworkName = "Lab-Net";
-            setting.WiFiBarcodeSecurityType = WiFiSecurityType.WPA2_Personal;
-            setting.WiFiBarcodeEncryptionType = WiFiEncryptionType.AES;
-            setting.WiFiBarcodeNetworkSecurityKey = "secret-key";
-            File.Delete(WMDSFilePath.GetWiFiSettingPdfFile());
+            Ui.Run(delegate
+            {
+                WMDSSetting setting = WMDSSetting.GetInstance();
+                setting.WiFiBarcodeNetworkName = "Lab-Net";
+                setting.WiFiBarcodeSecurityType = WiFiSecurityType.WPA2_Personal;
+                setting.WiFiBarcodeEncryptionType = WiFiEncryptionType.AES;
+                setting.WiFiBarcodeNetworkSecurityKey = "secret-key";
+                File.Delete(WMDSFilePath.GetWiFiSettingPdfFile());
 
-            WiFiBarcodeData data = WiFiBarcodeDataHelper.ToWiFiBarcodeData(ShowAndOpenPdf(new WiFiBarcodeDialog()));
-            Assert.Equal("Lab-Net", data.NetworkName);
-            Assert.Equal(WiFiSecurityType.WPA2_Personal, data.SecurityType);
-            Assert.Equal(WiFiEncryptionType.AES, data.EncryptionType);
-            Assert.Equal("secret-key", data.NetworkSecurityKey);
-            Assert.True(File.Exists(WMDSFilePath.GetWiFiSettingPdfFile()));
+                WiFiBarcodeData data = WiFiBarcodeDataHelper.ToWiFiBarcodeData(ShowAndOpenPdf(new WiFiBarcodeDialog()));
+                Assert.Equal("Lab-Net", data.NetworkName);
+                Assert.Equal(WiFiSecurityType.WPA2_Personal, data.SecurityType);
+                Assert.Equal(WiFiEncryptionType.AES, data.EncryptionType);
+                Assert.Equal("secret-key", data.NetworkSecurityKey);
+                Assert.True(File.Exists(WMDSFilePath.GetWiFiSettingPdfFile()));
+            });
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using DorriLor.commons.help.file.setting;
 using WMDS.core.data;
 using WMDS.core.data.dao;
@@ -18,6 +20,9 @@ namespace WMDS.Tests
     /// <summary>
     /// Runs the program as started (product info set, not design mode) with its settings folder
     /// (XDG_DATA_HOME) and its data folder (WMDSSetting.WMDSDataPath) under a temp folder.
+    /// Under Mono the thread that first makes a WinForms synchronization context receives every
+    /// worker report posted through one: UiThread makes it first and pumps for the whole run, as
+    /// the program's main thread does.
     /// </summary>
     public static class WMDSTestFolder
     {
@@ -25,12 +30,29 @@ namespace WMDS.Tests
 
         public static string DataPath { get { return Path.Combine(Root, "data"); } }
 
+        public static Control UiThread;
+
         static WMDSTestFolder()
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Root);
             ProgramCore._IsDesignMode = false;
             ProgramCore.s_WMDSProductInfo = WMDSProductLib.WMDSProductInfo.GetInstance();
             WMDSSetting.GetInstance().WMDSDataPath = DataPath;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Control control = null;
+            Thread thread = new Thread(delegate ()
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            UiThread = control;
         }
 
         public static void Init() { }

@@ -25,7 +25,7 @@ namespace WMDS.Tests
             return form;
         }
 
-        private static MainDeviceListTablePanel CurrentTable(MainContextPanel panel)
+        internal static MainDeviceListTablePanel CurrentTable(MainContextPanel panel)
         {
             return (MainDeviceListTablePanel)typeof(MainContextPanel).GetMethod("GetCurrentDeviceListTablePanel",
                 BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, null);
@@ -45,37 +45,43 @@ namespace WMDS.Tests
         [Fact]
         public void ConnectedDeviceIsListedAndSelected()
         {
-            using (MainContextPanel panel = new MainContextPanel())
-            using (Show(panel))
+            Ui.Run(delegate
             {
-                TransDevice device = Connect(panel, "ctx-1");
-                Assert.Contains(device, CurrentTable(panel).GetDeviceList());
-                Assert.DoesNotContain(device, panel.GetSelectedTransDeviceList());
-                device.UI_Selected = true;
-                Assert.Contains(device, panel.GetSelectedTransDeviceList());
-            }
+                using (MainContextPanel panel = new MainContextPanel())
+                using (Show(panel))
+                {
+                    TransDevice device = Connect(panel, "ctx-1");
+                    Assert.Contains(device, CurrentTable(panel).GetDeviceList());
+                    Assert.DoesNotContain(device, panel.GetSelectedTransDeviceList());
+                    device.UI_Selected = true;
+                    Assert.Contains(device, panel.GetSelectedTransDeviceList());
+                }
+            });
         }
 
         [Fact]
         public void RemovedDeviceLeavesTheListTheDataAndItsTasks()
         {
-            using (MainContextPanel panel = new MainContextPanel())
-            using (Show(panel))
+            Ui.Run(delegate
             {
-                TransDevice device = Connect(panel, "ctx-2");
-                Task task = Task.NewTask();
-                task.AppendTaskDevice(device);
-                TaskDAO.GetInstance().AddTask(task);
-                device.UI_Selected = true;
+                using (MainContextPanel panel = new MainContextPanel())
+                using (Show(panel))
+                {
+                    TransDevice device = Connect(panel, "ctx-2");
+                    Task task = Task.NewTask();
+                    task.AppendTaskDevice(device);
+                    TaskDAO.GetInstance().AddTask(task);
+                    device.UI_Selected = true;
 
-                Ui.Answer(form => form.DialogResult = DialogResult.Yes);
-                Ui.ClickItem(panel, "Remove selected device(s)");
-                Assert.Equal(0, Ui.Unanswered + Ui.Unexpected);
+                    Ui.Answer(form => form.DialogResult = DialogResult.Yes);
+                    Ui.ClickItem(panel, "Remove selected device(s)");
+                    Assert.Equal(0, Ui.Unanswered + Ui.Unexpected);
 
-                Assert.Null(TransDeviceDAO.GetInstance().GetTransDevice("ctx-2"));
-                Assert.Null(task.GetTaskDevice("ctx-2"));
-                Assert.DoesNotContain(device, CurrentTable(panel).GetDeviceList());
-            }
+                    Assert.Null(TransDeviceDAO.GetInstance().GetTransDevice("ctx-2"));
+                    Assert.Null(task.GetTaskDevice("ctx-2"));
+                    Assert.DoesNotContain(device, CurrentTable(panel).GetDeviceList());
+                }
+            });
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using DorriLor.commons.help.file.setting;
 using MidaNor.core.form.other;
@@ -24,6 +25,20 @@ namespace WMDS.Tests
     /// </summary>
     public static class Ui
     {
+        /// <summary>
+        /// Runs a test's body on the one thread that pumps the forms (WMDSTestFolder.UiThread):
+        /// Mono's X11 driver loses events when two threads pump at once.
+        /// </summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            WMDSTestFolder.UiThread.Invoke((Action)delegate
+            {
+                try { body(); } catch (Exception e) { error = e; }
+            });
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         public static int Unexpected;
         private static readonly Queue<Action<Form>> s_Answers = new Queue<Action<Form>>();
         private static readonly HashSet<Form> s_Seen = new HashSet<Form>();
@@ -105,85 +120,100 @@ namespace WMDS.Tests
         [Fact]
         public void FeatureOpenWithoutPasswordOrFlag()
         {
-            Ui.Answer();
-            Security("", true, true);
-            Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
-            Security("secret", false, true);
-            Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
-            Assert.Equal(0, Ui.Unexpected);
+            Ui.Run(delegate
+            {
+                Ui.Answer();
+                Security("", true, true);
+                Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
+                Security("secret", false, true);
+                Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
+                Assert.Equal(0, Ui.Unexpected);
+            });
         }
 
         [Fact]
         public void RightPasswordAskedOnceUnlessAlwaysAsk()
         {
-            WMDSSecuritySetting setting = Security("secret", true, false);
-            Ui.Answer(Ui.Password("secret"));
-            Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
-            Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
-            Assert.Equal(0, Ui.Unexpected);
+            Ui.Run(delegate
+            {
+                WMDSSecuritySetting setting = Security("secret", true, false);
+                Ui.Answer(Ui.Password("secret"));
+                Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
+                Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
+                Assert.Equal(0, Ui.Unexpected);
 
-            setting.Security_AlwaysAskForPassword = true;
-            Ui.Answer(Ui.Password("secret"));
-            Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
-            Assert.False(OptionSecurityAskHelper.btnOpenLogEnabled());
-            Assert.Equal(1, Ui.Unexpected);
-            setting.Security_Password = "";
+                setting.Security_AlwaysAskForPassword = true;
+                Ui.Answer(Ui.Password("secret"));
+                Assert.True(OptionSecurityAskHelper.btnOpenLogEnabled());
+                Assert.False(OptionSecurityAskHelper.btnOpenLogEnabled());
+                Assert.Equal(1, Ui.Unexpected);
+                setting.Security_Password = "";
+            });
         }
 
         [Fact]
         public void WrongPasswordRefused()
         {
-            WMDSSecuritySetting setting = Security("secret", true, false);
-            string message = null;
-            Ui.Answer(Ui.Password("guess"), form => { message = form.GetType().Name; form.DialogResult = DialogResult.OK; });
-            Assert.False(OptionSecurityAskHelper.btnOpenLogEnabled());
-            Assert.Equal("MessageBoxForm", message);
-            Assert.False(OptionSecurityAskHelper.s_bChecked);
-            setting.Security_Password = "";
+            Ui.Run(delegate
+            {
+                WMDSSecuritySetting setting = Security("secret", true, false);
+                string message = null;
+                Ui.Answer(Ui.Password("guess"), form => { message = form.GetType().Name; form.DialogResult = DialogResult.OK; });
+                Assert.False(OptionSecurityAskHelper.btnOpenLogEnabled());
+                Assert.Equal("MessageBoxForm", message);
+                Assert.False(OptionSecurityAskHelper.s_bChecked);
+                setting.Security_Password = "";
+            });
         }
 
         [Fact]
         public void PreferencesSavedThroughOKAndReadBack()
         {
-            bool autoClear = !WMDSSetting.GetInstance().AutoClearGeneratedReports;
-            using (OptionDialog dialog = new OptionDialog())
+            Ui.Run(delegate
             {
-                dialog.Show();
-                Ui.Pump(500);
-                Ui.Find<CheckBox>(dialog, "chkAutoClearGeneratedReports").Checked = autoClear;
-                Ui.Answer(Ui.No);
-                Ui.ClickItem(dialog, "OK");
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
-            }
-            Assert.Equal(0, Ui.Unanswered);
-            Assert.Equal(0, Ui.Unexpected);
-            WMDSSetting loaded = new WMDSSetting();
-            Assert.True(loaded.ReLoad());
-            Assert.Equal(autoClear, loaded.AutoClearGeneratedReports);
+                bool autoClear = !WMDSSetting.GetInstance().AutoClearGeneratedReports;
+                using (OptionDialog dialog = new OptionDialog())
+                {
+                    dialog.Show();
+                    Ui.Pump(500);
+                    Ui.Find<CheckBox>(dialog, "chkAutoClearGeneratedReports").Checked = autoClear;
+                    Ui.Answer(Ui.No);
+                    Ui.ClickItem(dialog, "OK");
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+                Assert.Equal(0, Ui.Unanswered);
+                Assert.Equal(0, Ui.Unexpected);
+                WMDSSetting loaded = new WMDSSetting();
+                Assert.True(loaded.ReLoad());
+                Assert.Equal(autoClear, loaded.AutoClearGeneratedReports);
+            });
         }
 
         [Fact]
         public void DisplayLanguageAddedSavedAndLoaded()
         {
-            using (OptionDialog dialog = new OptionDialog())
+            Ui.Run(delegate
             {
-                dialog.Show();
-                Ui.Pump(500);
-                Ui.Answer(form =>
+                using (OptionDialog dialog = new OptionDialog())
                 {
-                    Ui.Find<ComboBox>(form, "cmbLanguage").SelectedItem = "German";
-                    ((OptionLanguageDialog)form).GetSelectedLanguageSetting().Button_OK = "Gut";
-                    Ui.ClickItem(form, "OK");
-                });
-                Ui.Find<Button>(dialog, "btnAddDisplayLanguage").PerformClick();
-                Assert.Equal("German", Ui.Find<ComboBox>(dialog, "cmbDisplayLanguage").SelectedItem);
-                dialog.Close();
-            }
-            Assert.Contains("German", LanguageHelper.GetExistLanguageEnglishNameList(WMDSFilePath.GetLanguagePath()));
-            WMDSLanguage german = WMDSLanguageHelper.NewWMDSLanguage(false);
-            german.SetFileName(LanguageHelper.GetSimplifyLanguageFileName("German"));
-            Assert.True(german.ReLoad());
-            Assert.Equal("Gut", german.Button_OK);
+                    dialog.Show();
+                    Ui.Pump(500);
+                    Ui.Answer(form =>
+                    {
+                        Ui.Find<ComboBox>(form, "cmbLanguage").SelectedItem = "German";
+                        ((OptionLanguageDialog)form).GetSelectedLanguageSetting().Button_OK = "Gut";
+                        Ui.ClickItem(form, "OK");
+                    });
+                    Ui.Find<Button>(dialog, "btnAddDisplayLanguage").PerformClick();
+                    Assert.Equal("German", Ui.Find<ComboBox>(dialog, "cmbDisplayLanguage").SelectedItem);
+                    dialog.Close();
+                }
+                Assert.Contains("German", LanguageHelper.GetExistLanguageEnglishNameList(WMDSFilePath.GetLanguagePath()));
+                WMDSLanguage german = WMDSLanguageHelper.NewWMDSLanguage(false);
+                german.SetFileName(LanguageHelper.GetSimplifyLanguageFileName("German"));
+                Assert.True(german.ReLoad());
+                Assert.Equal("Gut", german.Button_OK);
+            });
         }
 
         private static RestartTime ShowRestartTime(bool enabled, string interval, string waitTime)
@@ -199,30 +229,36 @@ namespace WMDS.Tests
         [Fact]
         public void RestartTimeGivesIntervalAndWaitInMinutes()
         {
-            using (RestartTime form = ShowRestartTime(true, null, null))
+            Ui.Run(delegate
             {
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal("30|5", form.GetResult());
-            }
-            using (RestartTime form = ShowRestartTime(false, null, " 2 "))
-            {
-                Assert.Equal("0|2", form.GetResult());
-            }
+                using (RestartTime form = ShowRestartTime(true, null, null))
+                {
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.Equal("30|5", form.GetResult());
+                }
+                using (RestartTime form = ShowRestartTime(false, null, " 2 "))
+                {
+                    Assert.Equal("0|2", form.GetResult());
+                }
+            });
         }
 
         [Fact]
         public void RestartTimeRefusesBadInput()
         {
-            WMDSLanguage language = WMDSLanguageHelper.GetWMDSLanguage();
-            foreach (string[] input in new[] { new[] { "5", language.Features_RestartErrorMsg2 }, new[] { "ten", language.Features_RestartErrorMsg1 }, new[] { "-30", language.Features_RestartErrorMsg1 } })
+            Ui.Run(delegate
             {
-                using (RestartTime form = ShowRestartTime(true, input[0], null))
+                WMDSLanguage language = WMDSLanguageHelper.GetWMDSLanguage();
+                foreach (string[] input in new[] { new[] { "5", language.Features_RestartErrorMsg2 }, new[] { "ten", language.Features_RestartErrorMsg1 }, new[] { "-30", language.Features_RestartErrorMsg1 } })
                 {
-                    Assert.Equal(DialogResult.None, form.DialogResult);
-                    Assert.True(form.Visible);
-                    Assert.Equal(input[1], Ui.Find<Label>(form, "labError").Text);
+                    using (RestartTime form = ShowRestartTime(true, input[0], null))
+                    {
+                        Assert.Equal(DialogResult.None, form.DialogResult);
+                        Assert.True(form.Visible);
+                        Assert.Equal(input[1], Ui.Find<Label>(form, "labError").Text);
+                    }
                 }
-            }
+            });
         }
 
         [Fact]
@@ -236,26 +272,29 @@ namespace WMDS.Tests
         [Fact]
         public void LogFormReceivesLogLines()
         {
-            LogManagerEx.GetInstance().Configure(WMDSTestFolder.Root, "wmds");
-            log4net.ILog log = log4net.LogManager.GetLogger(typeof(OptionDialogTests));
-            log.Info("line before the log form");
-            LogForm form = LogForm.GetInstance();
-            log.Info("line after the log form");
-            log.Warn("warning kept out of the log form");
-            try
+            Ui.Run(delegate
             {
-                form.ShowDialogEx();
-                string text = Ui.Find<TextBox>(form, "txtLog").Text;
-                Assert.Contains("line before the log form", text);
-                Assert.Contains("line after the log form", text);
-                Assert.DoesNotContain("warning", text);
-                Assert.True(File.Exists(Path.Combine(WMDSTestFolder.Root, "wmds.log")));
-            }
-            finally
-            {
-                LogManagerEx.GetInstance().SetLogUI(null);
-                form.CloseDialog();
-            }
+                LogManagerEx.GetInstance().Configure(WMDSTestFolder.Root, "wmds");
+                log4net.ILog log = log4net.LogManager.GetLogger(typeof(OptionDialogTests));
+                log.Info("line before the log form");
+                LogForm form = LogForm.GetInstance();
+                log.Info("line after the log form");
+                log.Warn("warning kept out of the log form");
+                try
+                {
+                    form.ShowDialogEx();
+                    string text = Ui.Find<TextBox>(form, "txtLog").Text;
+                    Assert.Contains("line before the log form", text);
+                    Assert.Contains("line after the log form", text);
+                    Assert.DoesNotContain("warning", text);
+                    Assert.True(File.Exists(Path.Combine(WMDSTestFolder.Root, "wmds.log")));
+                }
+                finally
+                {
+                    LogManagerEx.GetInstance().SetLogUI(null);
+                    form.CloseDialog();
+                }
+            });
         }
     }
 }

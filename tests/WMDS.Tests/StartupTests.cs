@@ -34,33 +34,39 @@ namespace WMDS.Tests
         [Fact]
         public void FirstStartCreatesTheSettingsAndLanguageFiles()
         {
-            WMDSSettingHelper.Init();
-            Assert.NotEmpty(LanguageHelper.GetExistLanguageEnglishNameList(WMDSFilePath.GetLanguagePath()));
-            Assert.NotEmpty(WMDSLanguageHelper.GetWMDSLanguage().Button_OK);
-            Assert.True(Directory.Exists(WMDSFilePath.GetLogPath()));
-            Assert.True(WMDSSetting.GetInstance().DeploymentServerPort > 0);
+            Ui.Run(delegate
+            {
+                WMDSSettingHelper.Init();
+                Assert.NotEmpty(LanguageHelper.GetExistLanguageEnglishNameList(WMDSFilePath.GetLanguagePath()));
+                Assert.NotEmpty(WMDSLanguageHelper.GetWMDSLanguage().Button_OK);
+                Assert.True(Directory.Exists(WMDSFilePath.GetLogPath()));
+                Assert.True(WMDSSetting.GetInstance().DeploymentServerPort > 0);
+            });
         }
 
         [Fact]
         public void SplashClosesWhenTheFlagTurnsFalse()
         {
-            ProgramCore._bSplashEnabled = true;
-            using (SplashForm splash = new SplashForm())
+            Ui.Run(delegate
             {
-                splash.Show();
-                Assert.True(PumpUntil(() => SplashForm.s_Displayed.WaitOne(0)));
-                Ui.Pump(300);
-                Assert.True(splash.Visible);
-                ProgramCore._bSplashEnabled = false;
-                try
+                ProgramCore._bSplashEnabled = true;
+                using (SplashForm splash = new SplashForm())
                 {
-                    Assert.True(PumpUntil(() => !splash.Visible));
+                    splash.Show();
+                    Assert.True(PumpUntil(() => SplashForm.s_Displayed.WaitOne(0)));
+                    Ui.Pump(300);
+                    Assert.True(splash.Visible);
+                    ProgramCore._bSplashEnabled = false;
+                    try
+                    {
+                        Assert.True(PumpUntil(() => !splash.Visible));
+                    }
+                    finally
+                    {
+                        ProgramCore._bSplashEnabled = true;
+                    }
                 }
-                finally
-                {
-                    ProgramCore._bSplashEnabled = true;
-                }
-            }
+            });
         }
     }
 }

@@ -64,42 +64,51 @@ namespace WMDS.Tests
         [Fact]
         public void MessageTaskAddedThroughOK()
         {
-            Task task = MessageTask("Message-add");
+            Ui.Run(delegate
+            {
+                Task task = MessageTask("Message-add");
 
-            Assert.Equal(DialogResult.OK, PressOK(TaskEditType.Add, task, null));
+                Assert.Equal(DialogResult.OK, PressOK(TaskEditType.Add, task, null));
 
-            Assert.Same(task, TaskDAO.GetInstance().GetTask(task.TaskUID));
-            Task stored = StoredTask(task.TaskUID);
-            Assert.Equal("Message-add", stored.TaskName);
-            Assert.Equal("Hello", stored.Message);
-            Assert.Equal(1, stored.TaskDeviceCount);
+                Assert.Same(task, TaskDAO.GetInstance().GetTask(task.TaskUID));
+                Task stored = StoredTask(task.TaskUID);
+                Assert.Equal("Message-add", stored.TaskName);
+                Assert.Equal("Hello", stored.Message);
+                Assert.Equal(1, stored.TaskDeviceCount);
+            });
         }
 
         [Fact]
         public void EditRenamesAndKeepsUID()
         {
-            Task task = MessageTask("Before rename");
-            Assert.True(TaskDAO.GetInstance().AddTask(task));
-            string uid = task.TaskUID;
+            Ui.Run(delegate
+            {
+                Task task = MessageTask("Before rename");
+                Assert.True(TaskDAO.GetInstance().AddTask(task));
+                string uid = task.TaskUID;
 
-            Assert.Equal(DialogResult.OK, PressOK(TaskEditType.Update, task, dialog =>
-                ((TextBox)FindControl(dialog, "txtTaskName")).Text = "After rename"));
+                Assert.Equal(DialogResult.OK, PressOK(TaskEditType.Update, task, dialog =>
+                    ((TextBox)FindControl(dialog, "txtTaskName")).Text = "After rename"));
 
-            Assert.Equal("After rename", TaskDAO.GetInstance().GetTask(uid).TaskName);
-            Assert.Equal("After rename", StoredTask(uid).TaskName);
+                Assert.Equal("After rename", TaskDAO.GetInstance().GetTask(uid).TaskName);
+                Assert.Equal("After rename", StoredTask(uid).TaskName);
+            });
         }
 
         [Fact]
         public void PastScheduleDateRefused()
         {
-            Task task = MessageTask("Past schedule");
-            task.TaskSchedule.SetTaskScheduleType(TaskScheduleType.Once_);
-            task.TaskSchedule.Date = task.TaskSchedule.Time = DateTime.Now.AddDays(-1);
+            Ui.Run(delegate
+            {
+                Task task = MessageTask("Past schedule");
+                task.TaskSchedule.SetTaskScheduleType(TaskScheduleType.Once_);
+                task.TaskSchedule.Date = task.TaskSchedule.Time = DateTime.Now.AddDays(-1);
 
-            Assert.Equal(DialogResult.Cancel, PressOK(TaskEditType.Add, task, null));
+                Assert.Equal(DialogResult.Cancel, PressOK(TaskEditType.Add, task, null));
 
-            Assert.Equal(WMDS.core.setting.help.WMDSLanguageHelper.GetWMDSLanguage().TaskDeviceEditDialog_TaskScheduleDateMessage, m_MessageCaption);
-            Assert.Null(TaskDAO.GetInstance().GetTask(task.TaskUID));
+                Assert.Equal(WMDS.core.setting.help.WMDSLanguageHelper.GetWMDSLanguage().TaskDeviceEditDialog_TaskScheduleDateMessage, m_MessageCaption);
+                Assert.Null(TaskDAO.GetInstance().GetTask(task.TaskUID));
+            });
         }
 
         private static Control FindControl(Control parent, string name)

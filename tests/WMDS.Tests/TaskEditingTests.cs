@@ -75,32 +75,38 @@ namespace WMDS.Tests
         [Fact]
         public void EmptyTaskNameRefused()
         {
-            TaskEditPanel panel = new TaskEditPanel();
-            panel.SetTaskEditType(TaskEditType.Add);
-            Task task = Task.NewTask();
-            task.SetTaskType(TaskType.Message);
-            task.Message = "Hello";
-            panel.SetTask(task);
+            Ui.Run(delegate
+            {
+                TaskEditPanel panel = new TaskEditPanel();
+                panel.SetTaskEditType(TaskEditType.Add);
+                Task task = Task.NewTask();
+                task.SetTaskType(TaskType.Message);
+                task.Message = "Hello";
+                panel.SetTask(task);
 
-            Assert.False(panel.IsOK(panel.GetUpdatedTask()));
+                Assert.False(panel.IsOK(panel.GetUpdatedTask()));
+            });
         }
 
         [Fact]
         public void DeviceOfAnotherModelRefusedOnCancel()
         {
-            Task task = SampleTask("Mixed models");
-            task.AppendTaskDevice(Device("model-ok", "RS50", 3));
-            task.AppendTaskDevice(Device("model-other", "CP60", 1));
-            string[] listed = null;
-            Ui.Answer(form =>
+            Ui.Run(delegate
             {
-                listed = ((TransDeviceWrongDialog)form).GetDeviceList().Select(d => d.DeviceUID).ToArray();
-                form.DialogResult = DialogResult.Cancel;
-            });
+                Task task = SampleTask("Mixed models");
+                task.AppendTaskDevice(Device("model-ok", "RS50", 3));
+                task.AppendTaskDevice(Device("model-other", "CP60", 1));
+                string[] listed = null;
+                Ui.Answer(form =>
+                {
+                    listed = ((TransDeviceWrongDialog)form).GetDeviceList().Select(d => d.DeviceUID).ToArray();
+                    form.DialogResult = DialogResult.Cancel;
+                });
 
-            Assert.False(TransDeviceWrongHelper.CheckTransDeviceForNotSameDeviceModel(task, false));
-            Assert.Equal(new[] { "model-other" }, listed);
-            Assert.Equal(2, task.TaskDeviceCount);
+                Assert.False(TransDeviceWrongHelper.CheckTransDeviceForNotSameDeviceModel(task, false));
+                Assert.Equal(new[] { "model-other" }, listed);
+                Assert.Equal(2, task.TaskDeviceCount);
+            });
         }
     }
 }

@@ -62,8 +62,8 @@ namespace WMDS.Tests
         }
 
         /// <summary>
-        /// Every test using the dialog calls this first: the dialog then lives on a thread that
-        /// pumps its messages, as it does in the program.
+        /// Every test using the dialog calls this first: the dialog then lives on the thread that
+        /// pumps the workers' reports, as it does in the program.
         /// </summary>
         public static TaskStatusManagerDialog Start()
         {
@@ -71,18 +71,11 @@ namespace WMDS.Tests
             {
                 return s_Dialog;
             }
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Thread thread = new Thread(delegate ()
+            WMDSTestFolder.UiThread.Invoke((Action)delegate
             {
                 s_Dialog = TaskStatusManagerDialog.GetInstance();
                 s_Dialog.ShowDialogEx(false, 2);
-                ready.Set();
-                Application.Run();
             });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            ready.WaitOne();
             return s_Dialog;
         }
 
