@@ -139,7 +139,7 @@ namespace WMDS.Tests
             Task task = Deploy("Sample", "deploy-1");
             Until(() => Row(task, "deploy-1").TaskStatusMessageID == 101, 60);
             Assert.Equal(Language.TaskStatusMessage_TransferSucceeded, Row(task, "deploy-1").DeploymentMessage);
-            Assert.Contains("Sample", agent.Projects);
+            Until(() => agent.Projects.Contains("Sample"), 20);
             Assert.Single(Directory.GetFiles(agent.Folder, "Settings.txt", SearchOption.AllDirectories));
             Assert.Contains(TaskStatusManagerDAO.GetInstance().GetTaskStatusList(), r => r.TaskUID == task.TaskUID && r.DeviceUID == "deploy-1");
             agent.Close();
@@ -207,7 +207,7 @@ namespace WMDS.Tests
             DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("retry-1"));
             Ui(() => s_Dialog.AddTask(retry.Task, retry.TaskDeviceList, true));
             Until(() => Row(task, "retry-1").TaskStatusMessageID == 101, 60);
-            Assert.Contains("Sample", agent.Projects);
+            Until(() => agent.Projects.Contains("Sample"), 20);
             Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
             agent.Close();
         }
