@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using DeviceAgent;
 using WMDS.core.form;
 using WMDS.core.form.main;
@@ -31,7 +28,6 @@ namespace WMDS.Tests
         {
             int port = DeploymentServerFixture.FreePort();
             MainForm form = null;
-            List<string> dialogs = new List<string>();
             Ui.Run(delegate
             {
                 WMDSSettingHelper.Init();
@@ -46,12 +42,12 @@ namespace WMDS.Tests
             });
             try
             {
-                Until(() => DeploymentServer.GetInstance().IsBusy());
+                Ui.Until(() => DeploymentServer.GetInstance().IsBusy(), 30);
                 Agent agent = new Agent("main-1", "Device main-1", "RS50", Path.Combine(WMDSTestFolder.Root, "main-1"));
                 agent.Connect("127.0.0.1", port);
                 MainContextPanel panel = null;
                 Ui.Run(delegate { panel = Ui.Find<MainContextPanel>(form, "panMainContext"); });
-                Until(() => MainContextPanelTests.CurrentTable(panel).GetDeviceList().Any(d => d.DeviceUID == "main-1" && d.DeviceConnected));
+                Ui.Until(() => MainContextPanelTests.CurrentTable(panel).GetDeviceList().Any(d => d.DeviceUID == "main-1" && d.DeviceConnected), 30);
                 agent.Close();
                 Assert.Equal(0, Ui.Unexpected);
             }
@@ -72,17 +68,6 @@ namespace WMDS.Tests
                     form.Dispose();
                 });
             }
-        }
-
-        private static void Until(Func<bool> condition)
-        {
-            bool done = false;
-            for (int i = 0; i < 300 && !done; i++)
-            {
-                Ui.Run(delegate { done = condition(); });
-                if (!done) Thread.Sleep(100);
-            }
-            Assert.True(done);
         }
     }
 }

@@ -31,12 +31,32 @@ namespace WMDS.Tests
         /// </summary>
         public static void Run(Action body)
         {
+            Run(delegate { body(); return true; });
+        }
+
+        public static T Run<T>(Func<T> body)
+        {
+            T result = default(T);
             Exception error = null;
             WMDSTestFolder.UiThread.Invoke((Action)delegate
             {
-                try { body(); } catch (Exception e) { error = e; }
+                try { result = body(); } catch (Exception e) { error = e; }
             });
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
+        }
+
+        /// <summary>
+        /// Asks the UI thread every 200 ms until the condition holds; fails after the seconds given.
+        /// </summary>
+        public static void Until(Func<bool> condition, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                System.Threading.Thread.Sleep(200);
+            }
         }
 
         public static int Unexpected;

@@ -79,34 +79,12 @@ namespace WMDS.Tests
             return s_Dialog;
         }
 
-        private static T Ui<T>(Func<T> function)
-        {
-            IAsyncResult result = s_Dialog.BeginInvoke(function);
-            Assert.True(result.AsyncWaitHandle.WaitOne(30000), "UI thread busy");
-            return (T)s_Dialog.EndInvoke(result);
-        }
-
-        private static void Ui(Action action)
-        {
-            Ui(delegate { action(); return true; });
-        }
-
-        private static void Until(Func<bool> condition, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!Ui(condition))
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Thread.Sleep(200);
-            }
-        }
-
         private static Agent Connect(string uid, string clientVersion)
         {
             Agent agent = new Agent(uid, uid, "RS50", Path.Combine(WMDSTestFolder.Root, "device_" + uid));
             agent.Device["MDSClientVersion"] = clientVersion;
             agent.Connect("127.0.0.1", s_Port);
-            Until(() => TransDeviceDAO.GetInstance().GetTransDevice(uid) != null && TransDeviceDAO.GetInstance().GetTransDevice(uid).DeviceConnected, 20);
+            Ui.Until(() => TransDeviceDAO.GetInstance().GetTransDevice(uid) != null && TransDeviceDAO.GetInstance().GetTransDevice(uid).DeviceConnected, 20);
             return agent;
         }
 
@@ -121,7 +99,7 @@ namespace WMDS.Tests
             TaskDAO.GetInstance().AddTask(task);
             Assert.True(TaskSystemZipFileHelper.CreateZipFile(task) > 0);
             task.TaskActivatedDate = DateTime.Now;
-            Ui(() => s_Dialog.AddTask(task, task.TaskDeviceList, false));
+            Ui.Run(() => s_Dialog.AddTask(task, task.TaskDeviceList, false));
             return task;
         }
 
@@ -137,9 +115,9 @@ namespace WMDS.Tests
         {
             Agent agent = Connect("deploy-1", "1.3.0");
             Task task = Deploy("Sample", "deploy-1");
-            Until(() => Row(task, "deploy-1").TaskStatusMessageID == 101, 60);
+            Ui.Until(() => Row(task, "deploy-1").TaskStatusMessageID == 101, 60);
             Assert.Equal(Language.TaskStatusMessage_TransferSucceeded, Row(task, "deploy-1").DeploymentMessage);
-            Until(() => agent.Projects.Contains("Sample"), 20);
+            Ui.Until(() => agent.Projects.Contains("Sample"), 20);
             Assert.Single(Directory.GetFiles(agent.Folder, "Settings.txt", SearchOption.AllDirectories));
             Assert.Contains(TaskStatusManagerDAO.GetInstance().GetTaskStatusList(), r => r.TaskUID == task.TaskUID && r.DeviceUID == "deploy-1");
             agent.Close();
@@ -150,8 +128,8 @@ namespace WMDS.Tests
         {
             Agent agent = Connect("refused-1", "0.0.0");
             Task task = Deploy("Sample", "refused-1");
-            Assert.Equal(403, Ui(() => Row(task, "refused-1").TaskStatusMessageID));
-            Assert.Equal(Language.TaskConditionMessage_NoCoreClientFound, Ui(() => Row(task, "refused-1").DeploymentMessage));
+            Assert.Equal(403, Ui.Run(() => Row(task, "refused-1").TaskStatusMessageID));
+            Assert.Equal(Language.TaskConditionMessage_NoCoreClientFound, Ui.Run(() => Row(task, "refused-1").DeploymentMessage));
             Thread.Sleep(5000);
             Assert.Empty(agent.Projects);
             agent.Close();
@@ -168,11 +146,11 @@ namespace WMDS.Tests
             task.TaskScheduleDate = DateTime.Now.AddHours(1);
             task.TaskStatusMessageID = 410;
             TaskDAO.GetInstance().AddTask(task);
-            Ui(() => s_Dialog.AddTask(task, task.TaskDeviceList, false));
+            Ui.Run(() => s_Dialog.AddTask(task, task.TaskDeviceList, false));
             Thread.Sleep(8000);
-            Assert.Equal(410, Ui(() => Row(task, "schedule-1").TaskStatusMessageID));
-            Assert.True(Ui(() => s_Dialog.GetScheduleOn(TaskEditingTests.SampleTask("Other"))) == false);
-            Assert.False(Ui(() => s_Dialog.IsDeployingMore()));
+            Assert.Equal(410, Ui.Run(() => Row(task, "schedule-1").TaskStatusMessageID));
+            Assert.True(Ui.Run(() => s_Dialog.GetScheduleOn(TaskEditingTests.SampleTask("Other"))) == false);
+            Assert.False(Ui.Run(() => s_Dialog.IsDeployingMore()));
             Assert.Empty(agent.Projects);
             agent.Close();
         }
@@ -182,14 +160,14 @@ namespace WMDS.Tests
         {
             Agent agent = Connect("stop-1", "1.3.0");
             Task task = Deploy("Big", "stop-1");
-            Until(() => Row(task, "stop-1").DeploymentProgress > 0, 60);
-            Assert.True(Ui(() => s_Dialog.IsDeployingMore()));
-            Ui(delegate
+            Ui.Until(() => Row(task, "stop-1").DeploymentProgress > 0, 60);
+            Assert.True(Ui.Run(() => s_Dialog.IsDeployingMore()));
+            Ui.Run(delegate
             {
                 Row(task, "stop-1").UI_Selected = true;
-                WMDS.Tests.Ui.ClickItem(s_Dialog, Language.Button_Stop);
+                Ui.ClickItem(s_Dialog, Language.Button_Stop);
             });
-            Until(() => Row(task, "stop-1").TaskStatusMessageID == 103, 60);
+            Ui.Until(() => Row(task, "stop-1").TaskStatusMessageID == 103, 60);
             Assert.Empty(agent.Projects);
         }
 
@@ -199,15 +177,15 @@ namespace WMDS.Tests
             TransDevice device = new TransDevice { DeviceUID = "retry-1", DeviceName = "retry-1", DeviceModel = "RS50", DeviceOSType = 3, MDSClientVersion = "1.3.0", DeviceUserDataFreeSpace = 4, Allowed = true };
             TransDeviceDAO.GetInstance().AddTransDevice(device);
             Task task = Deploy("Sample", "retry-1");
-            Until(() => Row(task, "retry-1").TaskStatusMessageID == 404, 60);
-            Assert.Equal(Language.TaskConditionMessage_TheDeviceIsNotConnectedToTheServer, Ui(() => Row(task, "retry-1").DeploymentMessage));
+            Ui.Until(() => Row(task, "retry-1").TaskStatusMessageID == 404, 60);
+            Assert.Equal(Language.TaskConditionMessage_TheDeviceIsNotConnectedToTheServer, Ui.Run(() => Row(task, "retry-1").DeploymentMessage));
             Assert.Contains(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
 
             Agent agent = Connect("retry-1", "1.3.0");
             DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("retry-1"));
-            Ui(() => s_Dialog.AddTask(retry.Task, retry.TaskDeviceList, true));
-            Until(() => Row(task, "retry-1").TaskStatusMessageID == 101, 60);
-            Until(() => agent.Projects.Contains("Sample"), 20);
+            Ui.Run(() => s_Dialog.AddTask(retry.Task, retry.TaskDeviceList, true));
+            Ui.Until(() => Row(task, "retry-1").TaskStatusMessageID == 101, 60);
+            Ui.Until(() => agent.Projects.Contains("Sample"), 20);
             Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
             agent.Close();
         }
@@ -221,8 +199,8 @@ namespace WMDS.Tests
             string folder = WMDSFilePath.GetReportFilePath();
             Button open = (Button)s_Dialog.Controls.Find("btnOpenReport", true)[0];
             ComboBox format = (ComboBox)s_Dialog.Controls.Find("cobReportFormat", true)[0];
-            Ui(() => open.PerformClick());
-            Ui(delegate { format.SelectedIndex = 1; open.PerformClick(); });
+            Ui.Run(() => open.PerformClick());
+            Ui.Run(delegate { format.SelectedIndex = 1; open.PerformClick(); });
             string pdf = Directory.GetFiles(folder, "*.pdf").Single();
             string xls = Directory.GetFiles(folder, "*.xls").Single();
             using (PdfDocument document = PdfDocument.Open(pdf))

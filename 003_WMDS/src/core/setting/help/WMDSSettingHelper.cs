@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using DorriLor.commons.help.file;
 using DorriLor.commons.help.file.setting;
 using WMDS.core.data;
+using WMDS.core.form.other;
 using WMDS.core.click_once;
 using WMDS.core.register;
 using WMDS.core.web_service;
-using WMDS.core.form.other;
 using WMDS.info;
 using DevComponents.DotNetBar;
 
