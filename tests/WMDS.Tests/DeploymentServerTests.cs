@@ -26,11 +26,14 @@ using Xunit;
 namespace WMDS.Tests
 {
     /// <summary>
-    /// The deployment server on a free loopback port for the whole class, with stand-in devices.
+    /// The deployment server on a free loopback port, with stand-in devices. It is started once
+    /// for the whole run, on the UI thread as MainForm starts it (the workers then report there),
+    /// and not stopped, as the program stops it only when it closes: a SendingTaskWorker stopped
+    /// and started again at once keeps its old loop running beside the new one.
     /// </summary>
-    public class DeploymentServerFixture : IDisposable
+    public class DeploymentServerFixture
     {
-        public readonly int Port = FreePort();
+        public static readonly int Port = FreePort();
         public readonly List<ReceivingEvent> Events = new List<ReceivingEvent>();
         public readonly List<SendingDeviceResult> Results = new List<SendingDeviceResult>();
 
@@ -40,12 +43,7 @@ namespace WMDS.Tests
             DeploymentServer server = DeploymentServer.GetInstance();
             server.OnDeploymentServerChanged += (s, r) => { lock (Events) { Events.Add(new ReceivingEvent(r.DeviceUID, r.DeploymentUserState.DeploymentPack.TransDataType)); } };
             SendingTaskWorker.GetInstance().OnSendingDeviceWorkerChanged += (w, r) => { lock (Results) { Results.Add(r); } };
-            Assert.True(server.Start(Port));
-        }
-
-        public void Dispose()
-        {
-            DeploymentServer.GetInstance().Stop();
+            Assert.True(Ui.Run(() => server.IsBusy() || server.Start(Port)));
         }
 
         public static int FreePort()
@@ -93,7 +91,7 @@ namespace WMDS.Tests
         private Agent Connect(string uid, string model)
         {
             Agent agent = new Agent(uid, "Device " + uid, model, Path.Combine(WMDSTestFolder.Root, uid));
-            agent.Connect("127.0.0.1", m_Server.Port);
+            agent.Connect("127.0.0.1", DeploymentServerFixture.Port);
             m_Agents.Add(agent);
             Assert.True(Wait(() => TransDeviceDAO.GetInstance().GetTransDevice(uid) != null
                                    && TransDeviceDAO.GetInstance().GetTransDevice(uid).DeviceConnected));
@@ -200,12 +198,9 @@ namespace WMDS.Tests
             TransDevice device = TransDeviceDAO.GetInstance().GetTransDevice("close-1");
             agent.Close();
 
-            Assert.True(Wait(() => !device.DeviceConnected));
+            Assert.True(Wait(() => { lock (m_Server.Events) { return m_Server.Events.Exists(e => e.DeviceUID == "close-1" && e.Type == TransDataType.Disconnected); } }));
+            Assert.False(device.DeviceConnected);
             Assert.Null(ServerProcessorList.GetServerProcessorLast("close-1"));
-            lock (m_Server.Events)
-            {
-                Assert.Contains(m_Server.Events, e => e.DeviceUID == "close-1" && e.Type == TransDataType.Disconnected);
-            }
         }
 
         [Fact]
@@ -213,12 +208,12 @@ namespace WMDS.Tests
         {
             int port = DeploymentServerFixture.FreePort();
             BroadcastServer broadcast = BroadcastServer.GetInstance();
-            Assert.True(broadcast.Start(BroadcastPackHelper.GetBroadcastPack("127.0.0.1", m_Server.Port), "127.0.0.1", port, 0, 200));
+            Assert.True(broadcast.Start(BroadcastPackHelper.GetBroadcastPack("127.0.0.1", DeploymentServerFixture.Port), "127.0.0.1", port, 0, 200));
             JObject found = Agent.FindServer(port, 10000);
             broadcast.Stop();
 
             Assert.Equal("127.0.0.1", (string)found["ServerIP"]);
-            Assert.Equal(m_Server.Port, (int)found["ServerPort"]);
+            Assert.Equal(DeploymentServerFixture.Port, (int)found["ServerPort"]);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace WMDS.Tests
         [Fact]
         public void ConnectingDeviceShowsInTheDeviceList()
         {
-            int port = DeploymentServerFixture.FreePort();
+            int port = DeploymentServerFixture.Port;
             MainForm form = null;
             Ui.Run(delegate
             {
@@ -64,7 +64,6 @@ namespace WMDS.Tests
                             e.RemoveEventHandler(server, Delegate.CreateDelegate(e.EventHandlerType, form, e.Name));
                         }
                     }
-                    DeploymentServer.GetInstance().Stop();
                     form.Dispose();
                 });
             }

@@ -30,7 +30,6 @@ namespace WMDS.Tests
     public class TaskStatusManagerTests : IClassFixture<DeploymentServerFixture>
     {
         private static TaskStatusManagerDialog s_Dialog;
-        private static int s_Port;
         private static readonly string s_ADCPath = Path.Combine(WMDSTestFolder.Root, "ADC");
 
         /// <summary>
@@ -39,7 +38,6 @@ namespace WMDS.Tests
         /// </summary>
         public TaskStatusManagerTests(DeploymentServerFixture server)
         {
-            s_Port = server.Port;
             TaskEditingTests.Init();
             Start();
             string sample = Path.Combine(WMDSSetting.GetInstance().ADCPath, "Sample");
@@ -83,7 +81,7 @@ namespace WMDS.Tests
         {
             Agent agent = new Agent(uid, uid, "RS50", Path.Combine(WMDSTestFolder.Root, "device_" + uid));
             agent.Device["MDSClientVersion"] = clientVersion;
-            agent.Connect("127.0.0.1", s_Port);
+            agent.Connect("127.0.0.1", DeploymentServerFixture.Port);
             Ui.Until(() => TransDeviceDAO.GetInstance().GetTransDevice(uid) != null && TransDeviceDAO.GetInstance().GetTransDevice(uid).DeviceConnected, 20);
             return agent;
         }
