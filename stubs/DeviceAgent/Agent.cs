@@ -95,9 +95,6 @@ namespace DeviceAgent
             Device["IPAddress"] = ((IPEndPoint)m_Client.Client.LocalEndPoint).Address.ToString();
             Device["DeploymentServerIP"] = host;
             Device["DeploymentServerPort"] = port;
-            // The server drops whatever follows a head in the same receive, so the first head
-            // must not reach it before its reader has started.
-            Thread.Sleep(1000);
             SendDevice();
             Thread reader = new Thread(ReadLoop);
             reader.IsBackground = true;
@@ -105,8 +102,8 @@ namespace DeviceAgent
         }
 
         /// <summary>
-        /// Sends the device as a TransDevice frame. The server reads a head in one receive and
-        /// then the data, so each part goes alone, followed by a pause.
+        /// Sends the device as a TransDevice frame, head and data at once, then pauses: the server
+        /// reads the data in blocks, so the next frame must not follow it in the same receive.
         /// </summary>
         public void SendDevice()
         {
@@ -116,7 +113,6 @@ namespace DeviceAgent
             {
                 byte[] head = Head(2, data.Length);
                 m_Stream.Write(head, 0, head.Length);
-                Thread.Sleep(200);
                 m_Stream.Write(data, 0, data.Length);
                 Thread.Sleep(200);
             }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DeviceAgent;
 using WMDS.core.form;
 using WMDS.core.form.main;
@@ -42,7 +43,8 @@ namespace WMDS.Tests
             });
             try
             {
-                Ui.Until(() => DeploymentServer.GetInstance().IsBusy(), 30);
+                // The toolbar shows once the window has subscribed to the servers and started them.
+                Ui.Until(() => DeploymentServer.GetInstance().IsBusy() && Ui.Find<Control>(form, "panMainToolbar").Visible, 30);
                 Agent agent = new Agent("main-1", "Device main-1", "RS50", Path.Combine(WMDSTestFolder.Root, "main-1"));
                 agent.Connect("127.0.0.1", port);
                 MainContextPanel panel = null;

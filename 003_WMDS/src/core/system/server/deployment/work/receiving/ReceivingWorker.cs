@@ -132,7 +132,7 @@ namespace WMDS.core.system.server.deployment.work.receiving
             nLength = 0;
             try
             {
-                nLength = m_Socket.Receive(buffer, 0, 16384,
+                nLength = m_Socket.Receive(buffer, 0, DeploymentPack.COMMAND_HEAD_LEN,
                                             SocketFlags.None);
                 log.Debug("[" + sDeviceUID + "]Receive Command-Head(length["
                         + nLength + "])");
