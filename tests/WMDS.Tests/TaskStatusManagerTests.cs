@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -15,6 +16,8 @@ using WMDS.core.form.manage.device_status;
 using WMDS.core.form.manage.device_status.data;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
+using WMDS.core.system.server.deployment.work.sending;
+using WMDS.core.system.server.deployment.work.sending.data;
 using WMDS.core.system.trans.data;
 using WMDS.core.zip;
 using WMDS.info;
@@ -148,7 +151,9 @@ namespace WMDS.Tests
             Thread.Sleep(8000);
             Assert.Equal(410, Ui.Run(() => Row(task, "schedule-1").TaskStatusMessageID));
             Assert.True(Ui.Run(() => s_Dialog.GetScheduleOn(TaskEditingTests.SampleTask("Other"))) == false);
-            Assert.False(Ui.Run(() => s_Dialog.IsDeployingMore()));
+            // A task of an earlier test may still be leaving the queue.
+            List<SendingTaskData> queue = SendingTaskWorker.GetInstance().SendingTaskDataList;
+            Assert.True(queue == null || !queue.Exists(d => d.Task == task));
             Assert.Empty(agent.Projects);
             agent.Close();
         }
