@@ -2,10 +2,13 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DeviceAgent;
+using MidaNor.core.log;
 using WMDS.core.form;
 using WMDS.core.form.main;
+using WMDS.core.form.other;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
 using WMDS.core.system.server.broadcast;
@@ -20,15 +23,33 @@ namespace WMDS.Tests
         public MainFormTests() { WMDSTestFolder.Init(); }
 
         /// <summary>
-        /// The main window as ProgramCore builds it after the settings, with the deployment server
-        /// set to this machine and the network dialog off: a stand-in device that connects shows
-        /// in its device list.
+        /// The main window as ProgramCore builds it: the log, the splash form modal on a thread
+        /// of its own, the settings, then the window, with the deployment server set to this
+        /// machine and the network dialog off. The log box stays empty while the splash form's
+        /// thread pumps (under Mono the main thread's text box waits for ever when it scrolls
+        /// then) and is filled once the splash has closed; a stand-in device that connects shows
+        /// in the device list.
         /// </summary>
         [Fact]
         public void ConnectingDeviceShowsInTheDeviceList()
         {
             int port = DeploymentServerFixture.Port;
             MainForm form = null;
+            TextBox logBox = null;
+            bool? splashClosedWhenFilled = null;
+            LogManagerEx.GetInstance().Configure(WMDSTestFolder.Root, "wmds");
+            ProgramCore._bSplashEnabled = true;
+            SplashForm.s_Displayed.Reset();
+            SplashForm.s_Closed.Reset();
+            Thread splash = new Thread(delegate ()
+            {
+                using (SplashForm splashForm = new SplashForm())
+                {
+                    splashForm.ShowDialog();
+                }
+            });
+            splash.Start();
+            Assert.True(SplashForm.s_Displayed.WaitOne(30000));
             Ui.Run(delegate
             {
                 WMDSSettingHelper.Init();
@@ -37,14 +58,21 @@ namespace WMDS.Tests
                 setting.DeploymentServerPort = port;
                 setting.ShowDialogAtStartup = false;
                 setting.BroadcastEnabled = false;
+                logBox = Ui.Find<TextBox>(LogForm.GetInstance(), "txtLog");
+                logBox.TextChanged += delegate { splashClosedWhenFilled = splashClosedWhenFilled ?? SplashForm.s_Closed.WaitOne(0); };
+                log4net.LogManager.GetLogger(typeof(MainFormTests)).Info("main window test starts");
                 Ui.Answer();
                 form = new MainForm();
                 form.Show();
+                Assert.Equal("", logBox.Text);
             });
             try
             {
                 // The toolbar shows once the window has subscribed to the servers and started them.
                 Ui.Until(() => DeploymentServer.GetInstance().IsBusy() && Ui.Find<Control>(form, "panMainToolbar").Visible, 30);
+                Assert.True(splash.Join(0));
+                Assert.Equal(true, splashClosedWhenFilled);
+                Assert.Contains("main window test starts", Ui.Run(() => logBox.Text));
                 Agent agent = new Agent("main-1", "Device main-1", "RS50", Path.Combine(WMDSTestFolder.Root, "main-1"));
                 agent.Connect("127.0.0.1", port);
                 MainContextPanel panel = null;

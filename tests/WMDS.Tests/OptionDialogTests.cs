@@ -75,7 +75,7 @@ namespace WMDS.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!form.Modal || !form.Visible || !s_Seen.Add(form)) continue;
+                    if (form.InvokeRequired || !form.Modal || !form.Visible || !s_Seen.Add(form)) continue;
                     if (s_Answers.Count > 0) s_Answers.Dequeue()(form);
                     else { Unexpected++; form.DialogResult = DialogResult.Cancel; }
                 }
@@ -298,6 +298,7 @@ namespace WMDS.Tests
                 log4net.ILog log = log4net.LogManager.GetLogger(typeof(OptionDialogTests));
                 log.Info("line before the log form");
                 LogForm form = LogForm.GetInstance();
+                form.StartLogUI();
                 log.Info("line after the log form");
                 log.Warn("warning kept out of the log form");
                 try

@@ -326,6 +326,8 @@ namespace WMDS.core.form
                 WebLogClient.GetInstance().Start();
 
                 ProgramCore._bSplashEnabled = false;
+                other.SplashForm.WaitClosed();
+                other.LogForm.GetInstance().StartLogUI();
                 WindowHelper.SetForegroundWindow(Handle);
                 // Restarts before any server is started. The return skips the rest of this method.
                 if (RestartForFirstRun())

@@ -21,13 +21,16 @@ namespace MidaNor.core.log
                 text = "";
             }
 
-            if (m_LogBox != null)
+            lock (m_LogText)
             {
-                UpdateLogUI(text);
-            }
-            else
-            {
-                m_LogText.Add(text);
+                if (m_LogBox != null)
+                {
+                    UpdateLogUI(text);
+                }
+                else
+                {
+                    m_LogText.Add(text);
+                }
             }
         }
 
@@ -38,19 +41,23 @@ namespace MidaNor.core.log
         /// </summary>
         public void SetLogUI(TextBox logBox)
         {
-            if (logBox == null)
+            // Lines logged on other threads meanwhile wait, so none is lost or comes between.
+            lock (m_LogText)
             {
-                m_LogBox = null;
-                return;
-            }
-            m_LogBox = logBox;
+                if (logBox == null)
+                {
+                    m_LogBox = null;
+                    return;
+                }
+                m_LogBox = logBox;
 
-            foreach (string text in m_LogText)
-            {
-                m_LogBox.AppendText(text + Environment.NewLine);
-            }
+                foreach (string text in m_LogText)
+                {
+                    m_LogBox.AppendText(text + Environment.NewLine);
+                }
 
-            m_LogText.Clear();
+                m_LogText.Clear();
+            }
         }
 
         private void UpdateLogUI(string logFileLine)

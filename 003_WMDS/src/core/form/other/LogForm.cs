@@ -12,8 +12,8 @@ using WMDS.info;
 namespace WMDS.core.form.other
 {
     /// <summary>
-    /// The log window, one for the program. It is made at start-up so its text box receives the
-    /// log lines from then on; closing it only hides it, CloseDialog closes it at exit.
+    /// The log window, one for the program. It is made at start-up and its text box receives the
+    /// log lines from StartLogUI on; closing it only hides it, CloseDialog closes it at exit.
     /// </summary>
     public partial class LogForm : Form
     {
@@ -38,6 +38,15 @@ namespace WMDS.core.form.other
             // The text box's handle is made on the thread that makes the form, so lines logged on
             // other threads are handed to that thread.
             IntPtr handle = txtLog.Handle;
+        }
+
+        /// <summary>
+        /// From now on the text box receives the log lines, those logged so far first. MainForm
+        /// calls it once the splash form has closed: under Mono a text box that scrolls while the
+        /// splash form's thread pumps waits for ever.
+        /// </summary>
+        public void StartLogUI()
+        {
             LogManagerEx.GetInstance().SetLogUI(txtLog);
         }
 

@@ -17,6 +17,11 @@ namespace WMDS.core.form.other
         /// </summary>
         public static readonly ManualResetEvent s_Displayed = new ManualResetEvent(false);
 
+        /// <summary>
+        /// Set once the splash form has closed.
+        /// </summary>
+        public static readonly ManualResetEvent s_Closed = new ManualResetEvent(false);
+
         private readonly System.Windows.Forms.Timer timerClose = new System.Windows.Forms.Timer();
 
         public SplashForm()
@@ -40,6 +45,25 @@ namespace WMDS.core.form.other
         {
             base.OnShown(e);
             s_Displayed.Set();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            s_Closed.Set();
+        }
+
+        /// <summary>
+        /// Waits (at most 10 s) for a splash form that has appeared to close, after
+        /// ProgramCore._bSplashEnabled turned false. Under Mono two threads pumping one display
+        /// take each other's events, so the main thread waits before it goes on.
+        /// </summary>
+        public static void WaitClosed()
+        {
+            if (s_Displayed.WaitOne(0))
+            {
+                s_Closed.WaitOne(10000);
+            }
         }
 
         private void timerClose_Tick(object sender, EventArgs e)
