@@ -211,7 +211,7 @@ namespace DeviceAgent
 
         /// <summary>
         /// Writes each zip entry under Folder (entry "FileTransfer\a.txt" to Folder/FileTransfer/a.txt),
-        /// then reports the deploy it finished: the head's TaskDeviceUID and DeployeVersion.
+        /// then reports the deploy it finished: its status, the head's TaskDeviceUID and DeployeVersion.
         /// </summary>
         private void Unpack(JObject project, byte[] zip, List<byte[]> head)
         {
@@ -231,9 +231,14 @@ namespace DeviceAgent
             lock (this) { Projects.Add(name); }
             if (head.Count > 6)
             {
+                // DeviceStatus 4 (ADCDeployFinish) for an ADC project (TransProjectType 2), once
+                // it is installed, which takes a device a moment.
+                Device["DeviceStatus"] = (int)project["TransProjectType"] == 2 ? 4 : 0;
+                Thread.Sleep(1000);
                 Device["DeviceDeployTaskDeviceUID"] = Encoding.UTF8.GetString(head[5]);
                 Device["DeviceDeployTaskDeviceDeployeVersion"] = head.Count > 7 ? BitConverter.ToInt32(head[6], 0) : 0;
                 SendDevice();
+                Say("reported " + name + " deployed (status " + Device["DeviceStatus"] + ")");
             }
         }
 

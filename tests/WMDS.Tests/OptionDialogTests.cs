@@ -96,17 +96,28 @@ namespace WMDS.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Clicks a DotNetBar ButtonItem, shown as a ToolStrip item, by its text.</summary>
+        /// <summary>Clicks a DotNetBar ButtonItem, shown as a ToolStrip item or a drop-down's item, by its text.</summary>
         public static void ClickItem(Control root, string text)
         {
             foreach (Control control in root.Controls)
             {
                 ToolStrip strip = control as ToolStrip;
-                ToolStripItem item = strip == null ? null : strip.Items.Cast<ToolStripItem>().FirstOrDefault(i => i.Text == text);
+                ToolStripItem item = strip == null ? null : FindItem(strip.Items, text);
                 if (item != null) { item.PerformClick(); return; }
                 if (control.Controls.Count > 0 && TryClickItem(control, text)) return;
             }
             throw new InvalidOperationException("No item " + text);
+        }
+
+        private static ToolStripItem FindItem(ToolStripItemCollection items, string text)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                ToolStripItem found = item.Text == text ? item : dropDown == null ? null : FindItem(dropDown.DropDownItems, text);
+                if (found != null) return found;
+            }
+            return null;
         }
 
         private static bool TryClickItem(Control root, string text)

@@ -95,7 +95,8 @@ namespace WMDS.Tests
             task.ProjectName = project;
             foreach (string uid in uids)
             {
-                task.AppendTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice(uid));
+                // As the task dialog makes them, with the deploy version the device reports back.
+                task.AppendTaskDevice(TaskDevice.NewTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice(uid)));
             }
             TaskDAO.GetInstance().AddTask(task);
             Assert.True(TaskSystemZipFileHelper.CreateZipFile(task) > 0);
@@ -111,16 +112,28 @@ namespace WMDS.Tests
 
         private static WMDSLanguage Language { get { return WMDSLanguageHelper.GetWMDSLanguage(); } }
 
+        /// <summary>
+        /// An ADC project to a newer agent: the row ends at deploy succeeded once the device
+        /// reports the task device and version it deployed, the device no longer waits for its ADC
+        /// result, and a Find My Device sent after it reaches the device.
+        /// </summary>
         [Fact]
         public void ProjectTaskReachesTheDeviceAndItsRowIsKept()
         {
             Agent agent = Connect("deploy-1", "1.3.0");
             Task task = Deploy("Sample", "deploy-1");
-            Ui.Until(() => Row(task, "deploy-1").TaskStatusMessageID == 101, 60);
-            Assert.Equal(Language.TaskStatusMessage_TransferSucceeded, Row(task, "deploy-1").DeploymentMessage);
-            Ui.Until(() => agent.Projects.Contains("Sample"), 20);
+            Ui.Until(() => Row(task, "deploy-1").TaskStatusMessageID == 106, 60);
+            Assert.Equal(Language.TaskStatusMessage_TaskDeploySucceeded, Ui.Run(() => Row(task, "deploy-1").DeploymentMessage));
+            Assert.True(agent.Projects.Contains("Sample"));
             Assert.Single(Directory.GetFiles(agent.Folder, "Settings.txt", SearchOption.AllDirectories));
             Assert.Contains(TaskStatusManagerDAO.GetInstance().GetTaskStatusList(), r => r.TaskUID == task.TaskUID && r.DeviceUID == "deploy-1");
+            Assert.False(TransDeviceDAO.GetInstance().GetTransDevice("deploy-1").WaitDeploying);
+            Ui.Run(delegate
+            {
+                Row(task, "deploy-1").UI_Selected = true;
+                Ui.ClickItem(s_Dialog, Language.Features_FindMyDevice);
+            });
+            Ui.Until(() => agent.Messages.Count == 1, 60);
             agent.Close();
         }
 
@@ -187,7 +200,7 @@ namespace WMDS.Tests
             Agent agent = Connect("retry-1", "1.3.0");
             DeployDeviceStatusTemp retry = TaskCacheStatusHelper.NewTaskForTaskCacheStatusAtConnected(TransDeviceDAO.GetInstance().GetTransDevice("retry-1"));
             Ui.Run(() => s_Dialog.AddTask(retry.Task, retry.TaskDeviceList, true));
-            Ui.Until(() => Row(task, "retry-1").TaskStatusMessageID == 101, 60);
+            Ui.Until(() => Row(task, "retry-1").TaskStatusMessageID == 106, 60);
             Ui.Until(() => agent.Projects.Contains("Sample"), 20);
             Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
             agent.Close();

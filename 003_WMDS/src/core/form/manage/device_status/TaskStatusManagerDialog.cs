@@ -26,6 +26,8 @@ using WMDS.core.manage.device_status.help;
 using WMDS.core.register;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
+using WMDS.core.system.server.Deployment;
+using WMDS.core.system.server.deployment.work.receiving.data;
 using WMDS.core.system.server.deployment.work.sending;
 using WMDS.core.system.server.deployment.work.sending.data;
 using WMDS.core.system.server.deployment.work.sending.result;
@@ -101,6 +103,7 @@ namespace WMDS.core.form.manage.device_status
             SendingTaskWorker worker = SendingTaskWorker.GetInstance();
             worker.OnSendingDeviceWorkerChanged += SendingTaskWorker_OnSendingDeviceWorkerChanged;
             worker.OnSendingTaskWorkerChanged += SendingTaskWorker_OnSendingTaskWorkerChanged;
+            DeploymentServer.GetInstance().OnDeploymentServerChanged += DeploymentServer_OnDeploymentServerChanged;
             timerSchedule.Start();
         }
 
@@ -702,6 +705,54 @@ namespace WMDS.core.form.manage.device_status
             taskDevice.DeploymentStartedDate = transDevice.DeploymentStartedDate;
             taskDevice.DeploymentEndedDate = transDevice.DeploymentEndedDate;
             return taskDevice;
+        }
+
+        #endregion
+
+        #region DeploymentServer Events
+
+        /// <summary>
+        /// A device reports the ADC project it is deploying or has deployed (DeviceStatus), with
+        /// the task device and deploy version: the report goes to that task device's row, where a
+        /// finished deploy ends the device's wait for its ADC result.
+        /// </summary>
+        private void DeploymentServer_OnDeploymentServerChanged(DeploymentServer deploymentServer, ReceivingChangedResult result)
+        {
+            DeploymentPack pack = result.DeploymentUserState == null ? null : result.DeploymentUserState.DeploymentPack;
+            TransDevice transDevice = pack == null || pack.TransDataType != TransDataType.TransDevice ? null : pack.GetTransDevice();
+            if (transDevice == null || string.IsNullOrEmpty(transDevice.DeviceDeployTaskDeviceUID))
+            {
+                return;
+            }
+            TaskStatusMessageIDType status;
+            switch (DeviceStatusTypeHelper.GetType(transDevice.DeviceStatus))
+            {
+                case DeviceStatusType.ADCDeployFinish:
+                    status = TaskStatusMessageIDType.TaskStatusMessage_ADCDeploymentSucceeded;
+                    break;
+                case DeviceStatusType.ADCDeployStatus:
+                    status = TaskStatusMessageIDType.TaskStatusMessage_ADCDeployStatus;
+                    break;
+                default:
+                    return;
+            }
+            RunOnUI(delegate
+            {
+                TaskDevice row = panTable.GetTaskDeviceList().Find(td => td.Deployed && td.TaskDeviceUID == transDevice.DeviceDeployTaskDeviceUID);
+                Task task = row == null ? null : row.GetTask();
+                if (task == null)
+                {
+                    return;
+                }
+                TaskDevice taskDevice = TaskDevice.NewTaskDevice();
+                taskDevice.Update(row);
+                taskDevice.Update(task);
+                taskDevice.TaskDeviceUID = row.TaskDeviceUID;
+                taskDevice.Deployed = true;
+                taskDevice.TaskStatusMessageID = (int)status;
+                panTable.UpdateDiviceDeploymentStatus(task, taskDevice);
+                panTable.UpdateToTaskStatusManagerDAO();
+            });
         }
 
         private void RunOnUI(MethodInvoker action)
