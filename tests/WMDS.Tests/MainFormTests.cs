@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DeviceAgent;
 using MidaNor.core.log;
+using WMDS.core.data.dao;
 using WMDS.core.form;
 using WMDS.core.form.main;
 using WMDS.core.form.other;
@@ -13,6 +15,8 @@ using WMDS.core.setting;
 using WMDS.core.setting.help;
 using WMDS.core.system.server.broadcast;
 using WMDS.core.system.server.Deployment;
+using WMDS.core.system.trans.data;
+using WMDS.info;
 using Xunit;
 
 namespace WMDS.Tests
@@ -27,8 +31,8 @@ namespace WMDS.Tests
         /// of its own, the settings, then the window, with the deployment server set to this
         /// machine and the network dialog off. The log box stays empty while the splash form's
         /// thread pumps (under Mono the main thread's text box waits for ever when it scrolls
-        /// then) and is filled once the splash has closed; a stand-in device that connects shows
-        /// in the device list.
+        /// then) and is filled once the splash has closed; the earlier start's log is archived; a
+        /// stand-in device that connects shows in the device list, online, then offline.
         /// </summary>
         [Fact]
         public void ConnectingDeviceShowsInTheDeviceList()
@@ -37,7 +41,14 @@ namespace WMDS.Tests
             MainForm form = null;
             TextBox logBox = null;
             bool? splashClosedWhenFilled = null;
-            LogManagerEx.GetInstance().Configure(WMDSTestFolder.Root, "wmds");
+            // An earlier start's log file, then this start's (ProgramCore.init_log): the window
+            // archives the earlier one.
+            string logPath = WMDSFilePath.GetLogPath();
+            LogManagerEx.GetInstance().Configure(logPath, "wmds");
+            log4net.LogManager.GetLogger(typeof(MainFormTests)).Info("earlier start");
+            string earlierLog = Directory.GetFiles(logPath, "wmds_*.txt").Single();
+            Thread.Sleep(1100);
+            LogManagerEx.GetInstance().Configure(logPath, "wmds");
             ProgramCore._bSplashEnabled = true;
             SplashForm.s_Displayed.Reset();
             SplashForm.s_Closed.Reset();
@@ -73,12 +84,21 @@ namespace WMDS.Tests
                 Assert.True(splash.Join(0));
                 Assert.Equal(true, splashClosedWhenFilled);
                 Assert.Contains("main window test starts", Ui.Run(() => logBox.Text));
+                Assert.False(File.Exists(earlierLog));
+                using (ZipArchive zip = ZipFile.OpenRead(Directory.GetFiles(logPath, "wmds_*.zip").Single()))
+                {
+                    Assert.Equal(Path.GetFileName(earlierLog), zip.Entries.Single().Name);
+                }
                 Agent agent = new Agent("main-1", "Device main-1", "RS50", Path.Combine(WMDSTestFolder.Root, "main-1"));
                 agent.Connect("127.0.0.1", port);
                 MainContextPanel panel = null;
                 Ui.Run(delegate { panel = Ui.Find<MainContextPanel>(form, "panMainContext"); });
                 Ui.Until(() => MainContextPanelTests.CurrentTable(panel).GetDeviceList().Any(d => d.DeviceUID == "main-1" && d.DeviceConnected), 30);
+                WMDSLanguage language = WMDSLanguageHelper.GetWMDSLanguage();
+                TransDevice device = TransDeviceDAO.GetInstance().GetTransDevice("main-1");
+                Assert.Equal(language.DeviceTable_OnLine, device.DeviceConnectedString);
                 agent.Close();
+                Ui.Until(() => device.DeviceConnectedString == language.DeviceTable_OffLine, 30);
                 Assert.Equal(0, Ui.Unexpected);
             }
             finally

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DorriLor.commons.help.file.setting;
 using MidaNor.core.form.other;
 using MidaNor.core.log;
+using WMDS.core.form.main;
 using WMDS.core.form.option;
 using WMDS.core.form.option_security;
 using WMDS.core.form.other;
@@ -103,6 +104,7 @@ namespace WMDS.Tests
             {
                 ToolStrip strip = control as ToolStrip;
                 ToolStripItem item = strip == null ? null : FindItem(strip.Items, text);
+                if (item is ToolStripSplitButton) { ((ToolStripSplitButton)item).PerformButtonClick(); return; }
                 if (item != null) { item.PerformClick(); return; }
                 if (control.Controls.Count > 0 && TryClickItem(control, text)) return;
             }
@@ -292,6 +294,44 @@ namespace WMDS.Tests
             });
         }
 
+        /// <summary>
+        /// The toolbar's restart button: off on a fresh data folder leaves the program as it is,
+        /// an interval writes the summary the restarted program reads, and off then disables it.
+        /// </summary>
+        [Fact]
+        public void RestartButtonTurnsTheIntervalRestartOnAndOff()
+        {
+            string summary = Path.Combine(WMDSTestFolder.DataPath, "WMDS_Deploy.txt");
+            File.Delete(summary);
+            Ui.Run(delegate
+            {
+                using (MainToolbarPanel toolbar = new MainToolbarPanel())
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(toolbar);
+                    form.Show();
+                    foreach (string interval in new[] { "0", "10", "0" })
+                    {
+                        Ui.Answer(dialog =>
+                        {
+                            Ui.Find<TextBox>(dialog, "txtInterval").Text = interval;
+                            Ui.Find<Button>(dialog, "btnOK").PerformClick();
+                        });
+                        Ui.ClickItem(toolbar, "restart");
+                        Assert.Equal(0, Ui.Unanswered);
+                        if (interval == "10")
+                        {
+                            Assert.StartsWith("Enable | 10 min | 1 min", File.ReadAllText(summary));
+                        }
+                        else
+                        {
+                            Assert.True(!File.Exists(summary) || File.ReadAllText(summary).StartsWith("Disable | 10 min"));
+                        }
+                    }
+                }
+            });
+        }
+
         [Fact]
         public void CustomerKeyVerificationRefused()
         {
@@ -319,7 +359,7 @@ namespace WMDS.Tests
                     Assert.Contains("line before the log form", text);
                     Assert.Contains("line after the log form", text);
                     Assert.DoesNotContain("warning", text);
-                    Assert.True(File.Exists(Path.Combine(WMDSTestFolder.Root, "wmds.log")));
+                    Assert.NotEmpty(Directory.GetFiles(WMDSTestFolder.Root, "wmds_*.txt"));
                 }
                 finally
                 {

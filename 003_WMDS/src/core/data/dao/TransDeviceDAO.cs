@@ -324,8 +324,8 @@ namespace WMDS.core.data.dao
         #region FilterText
 
         /// <summary>
-        /// These texts start empty and are expected to be filled with localized strings before
-        /// SetAll2Offline uses LanguageOffLine.
+        /// These texts start empty; WMDSSettingHelper.Init fills them from the display language
+        /// before SetAll2Offline uses LanguageOffLine.
         /// </summary>
         public static string LanguageOnLine = "";
         public static string LanguageOffLine = "";

@@ -343,12 +343,19 @@ namespace WMDS.core.form.main
             SetSortButtons();
         }
 
+        /// <summary>
+        /// The hidden columns are one setting, so every group's table takes them.
+        /// </summary>
         private void btnColumnVisible_Click(object sender, EventArgs e)
         {
             MainDeviceListTablePanel panel = GetCurrentDeviceListTablePanel();
             if (panel != null)
             {
                 panel.ColumnVisiable();
+                foreach (MainDeviceListTablePanel other in m_DeviceListTablePanels.Values)
+                {
+                    other.UpdateColumnVisible();
+                }
             }
         }
 

@@ -1021,11 +1021,14 @@ namespace WMDS.core.form.main
                     btn_restart.Image = global::MidaNor.Properties.Resources.Button_RestartDisable32;
 
                     // Rewriting Enable to Disable in the summary file makes RunRestart take the
-                    // memory-protection branch. The file must already exist for ReadAllText.
+                    // memory-protection branch. Without the file no restart was ever turned on.
                     string path = WMDSFilePath.GetWMDSDataPath() + "/WMDS_Deploy.txt";
-                    string content = File.ReadAllText(path);
-                    content = content.Replace("Enable", "Disable");
-                    File.WriteAllText(path, content);
+                    if (File.Exists(path))
+                    {
+                        string content = File.ReadAllText(path);
+                        content = content.Replace("Enable", "Disable");
+                        File.WriteAllText(path, content);
+                    }
 
                     restartByMin = false;
                     // Turning the interval restart off falls back to the hourly memory-protection

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DorriLor.commons.help.file;
 using DorriLor.commons.help.file.setting;
 using WMDS.core.data;
+using WMDS.core.data.dao;
 using WMDS.core.form.other;
 using WMDS.core.click_once;
 using WMDS.core.register;
@@ -33,7 +34,10 @@ namespace WMDS.core.setting.help
 
             //3. Language resource
             WMDSLanguageHelper.InitLanguageResource(false);
-            WMDSLanguageHelper.GetWMDSLanguage();
+            WMDSLanguage language = WMDSLanguageHelper.GetWMDSLanguage();
+            TransDeviceDAO.LanguageOnLine = language.DeviceTable_OnLine;
+            TransDeviceDAO.LanguageOffLine = language.DeviceTable_OffLine;
+            TransDeviceDAO.LanguageOffLineNotAllowed = language.DeviceTableMessage_OffLineNotAllowed;
 
             //4. WMDSRegistrationSetting, Please note set before DBManager.Init();
             AbstractXMLSetting<WMDSRegistrationSetting>.GetInstance();

@@ -1038,6 +1038,20 @@ public class MainDeviceListTablePanel : UserControl
         System.GC.Collect();
     }
 
+    /// <summary>
+    /// Shows the columns as the saved setting says, after another group's table changed it.
+    /// </summary>
+    public void UpdateColumnVisible()
+    {
+        string unSelectedColumns = "," + WMDSSetting.GetInstance().UnSelectedColumns;
+        foreach (System.Windows.Forms.DataGridViewColumn c in dataGridViewX1.Columns)
+        {
+            if (c.DataPropertyName.Equals("UI_Selected")) continue;
+            c.Visible = !unSelectedColumns.Contains("," + c.Name + ",");
+            if (csDic.ContainsKey(c.DataPropertyName)) csDic[c.DataPropertyName].ColVisible = c.Visible;
+        }
+    }
+
     public void ClearColumnFilter()
     {
         string strMsg = string.Empty;
