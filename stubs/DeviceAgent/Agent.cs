@@ -231,10 +231,10 @@ namespace DeviceAgent
             lock (this) { Projects.Add(name); }
             if (head.Count > 6)
             {
-                // DeviceStatus 4 (ADCDeployFinish) for an ADC project (TransProjectType 2), once
-                // it is installed, which takes a device a moment.
-                Device["DeviceStatus"] = (int)project["TransProjectType"] == 2 ? 4 : 0;
+                // Installing the project takes a device a moment; an ADC project (TransProjectType
+                // 2) is then reported with DeviceStatus 4 (ADCDeployFinish).
                 Thread.Sleep(1000);
+                Device["DeviceStatus"] = (int)project["TransProjectType"] == 2 ? 4 : 0;
                 Device["DeviceDeployTaskDeviceUID"] = Encoding.UTF8.GetString(head[5]);
                 Device["DeviceDeployTaskDeviceDeployeVersion"] = head.Count > 7 ? BitConverter.ToInt32(head[6], 0) : 0;
                 SendDevice();

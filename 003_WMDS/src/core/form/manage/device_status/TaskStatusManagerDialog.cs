@@ -707,6 +707,16 @@ namespace WMDS.core.form.manage.device_status
             return taskDevice;
         }
 
+        private void RunOnUI(MethodInvoker action)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(action);
+                return;
+            }
+            action();
+        }
+
         #endregion
 
         #region DeploymentServer Events
@@ -753,16 +763,6 @@ namespace WMDS.core.form.manage.device_status
                 panTable.UpdateDiviceDeploymentStatus(task, taskDevice);
                 panTable.UpdateToTaskStatusManagerDAO();
             });
-        }
-
-        private void RunOnUI(MethodInvoker action)
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(action);
-                return;
-            }
-            action();
         }
 
         #endregion
