@@ -36,7 +36,7 @@ namespace DorriLor.commons.help
             rm.Padding = PaddingMode.Zeros;
 
             ICryptoTransform cryptoTransform = rm.CreateDecryptor();
-            return Decrypt(strSource, key, cryptoTransform);
+            return Decrypt(strSource, key, cryptoTransform).TrimEnd('\0');
         }
 
         /// <summary>
