@@ -154,6 +154,7 @@ namespace DorriLor.commons.help
             try
             {
                 File.Copy(Source_fileNamePath, dest_fileNamePath);
+                return true;
             }
             catch (Exception)
             {
