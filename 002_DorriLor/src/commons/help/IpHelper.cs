@@ -57,6 +57,13 @@ namespace DorriLor.commons.help
             {
                 return false;
             }
+            foreach (int part in iarray)
+            {
+                if (part < 0 || part > 255)
+                {
+                    return false;
+                }
+            }
             return true;
         }
 
