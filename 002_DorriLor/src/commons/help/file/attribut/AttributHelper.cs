@@ -45,8 +45,7 @@ namespace DorriLor.commons.help.file.attribut
 
         public static object GetDisplayName(object owen, string propertyName)
         {
-            // DisplayNameAttribute is cast to AbstractCustomAttribute underneath, so this call
-            // throws whenever the property carries that attribute.
+            // DisplayNameAttribute is read through its DisplayName underneath.
             object result = GetAttribut<System.ComponentModel.DisplayNameAttribute>(owen, propertyName);
             if (result == null) return null;
             return result;
@@ -94,6 +93,8 @@ namespace DorriLor.commons.help.file.attribut
             var attbs = pi.GetCustomAttributes(typeof(TAttribut), true);
             if (attbs == null) return null;
             if (attbs.Length == 0) return null;
+            var dn = attbs[0] as System.ComponentModel.DisplayNameAttribute;
+            if (dn != null) return dn.DisplayName;
             var ac = (AbstractCustomAttribute)attbs[0];
             return ac.Value;
         }
