@@ -86,15 +86,14 @@ namespace DorriLor.commons.help.file.property
             PropertyInfo[] objProperties = objType.GetProperties();
             PropertyInfo[] anotherProperties = anotherType.GetProperties();
 
-            // Properties are paired by position, not by name, and reflection gives no guaranteed
-            // order; mismatched types fail silently in the catch.
+            // Properties are paired by name; mismatched types fail silently in the catch.
             int size = objProperties.Length;
             for (int i = 0; i < size; i ++ )
             {
                 PropertyInfo p = objProperties[i];
-                // Throws an index error, not caught, when anotherType has fewer properties than
-                // objType.
-                PropertyInfo r = anotherProperties[i];
+                // Properties missing from anotherType are skipped.
+                PropertyInfo r = Array.Find(anotherProperties, a => a.Name == p.Name);
+                if (r == null) continue;
                 try
                 {
                     object value = PropertyHelper.GetValue(another, r);
