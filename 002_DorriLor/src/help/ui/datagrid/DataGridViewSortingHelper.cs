@@ -127,10 +127,23 @@ namespace DorriLor.help.ui.datagrid
                             string s = StringHelper.ToStringLite(value, 20) + "$" + key;
                             list.Add(s, key);
                         }
+                        else if (key_type == typeof(long))
+                        {
+                            ulong value = (ulong)((long)sortkey ^ long.MinValue);
+                            string s = value.ToString("D20") + "$" + key;
+                            list.Add(s, key);
+                        }
+                        else if (key_type == typeof(decimal) || key_type == typeof(double) || key_type == typeof(float))
+                        {
+                            long bits = BitConverter.DoubleToInt64Bits(Convert.ToDouble(sortkey));
+                            ulong value = bits < 0 ? ~(ulong)bits : (ulong)bits | 0x8000000000000000UL;
+                            string s = value.ToString("X16") + "$" + key;
+                            list.Add(s, key);
+                        }
                         else
                         {
-                            // This covers every other type, including DateTime, which GetKey
-                            // returns as ticks. E.g. ticks 5 and key 7 give "5$7".
+                            // This covers every other type. DateTime, which GetKey returns as
+                            // ticks, takes the long branch. E.g. value 5 and key 7 give "5$7".
                             string x = sortkey + "$" + key;
                             list.Add(x, key);
                         }
