@@ -62,6 +62,7 @@ namespace WMDS.core.click_once.help
             catch (System.Exception pe)
             {
                 log.Error("UpdateCurrentApplication() Error!!", pe);
+                return false;
             }
 
             return true;
