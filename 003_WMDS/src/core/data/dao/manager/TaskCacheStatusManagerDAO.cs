@@ -291,16 +291,19 @@ namespace WMDS.core.data.dao.manager
             int count = 0;
 
             // Check TaskType
-            foreach (TaskCacheStatus taskCacheStatus in taskCacheStatusList)
+            lock (this)
             {
-                if (taskCacheStatus == null)
+                foreach (TaskCacheStatus taskCacheStatus in taskCacheStatusList)
                 {
-                    continue;
-                }
+                    if (taskCacheStatus == null)
+                    {
+                        continue;
+                    }
 
-                if (taskCacheStatus.TaskType == TaskType.UpdateDeviceInfo)
-                {
-                    ++count;
+                    if (taskCacheStatus.TaskType == TaskType.UpdateDeviceInfo)
+                    {
+                        ++count;
+                    }
                 }
             }
 
@@ -339,16 +342,19 @@ namespace WMDS.core.data.dao.manager
             List<TaskCacheStatus> updatingDeviceInfoList = new List<TaskCacheStatus>();
 
             // Check TaskType
-            foreach (TaskCacheStatus taskCacheStatus in taskCacheStatusList)
+            lock (this)
             {
-                if (taskCacheStatus == null)
+                foreach (TaskCacheStatus taskCacheStatus in taskCacheStatusList)
                 {
-                    continue;
-                }
+                    if (taskCacheStatus == null)
+                    {
+                        continue;
+                    }
 
-                if (taskCacheStatus.TaskType == TaskType.UpdateDeviceInfo)
-                {
-                    updatingDeviceInfoList.Add(taskCacheStatus);
+                    if (taskCacheStatus.TaskType == TaskType.UpdateDeviceInfo)
+                    {
+                        updatingDeviceInfoList.Add(taskCacheStatus);
+                    }
                 }
             }
 
@@ -442,8 +448,7 @@ namespace WMDS.core.data.dao.manager
         /// <returns>result TaskCacheStatusList (out)</returns>
         public List<TaskCacheStatus> GetTaskCacheStatusList()
         {
-            // The lock only guards the lazy creation of the list. Callers get the shared list back
-            // and use it outside the lock.
+            // Callers get the shared list back; those that read or change it take the same lock.
             lock (this)
             {
                 WMDSCacheData wmdsCacheData = WMDSCacheData.GetInstance();
@@ -475,31 +480,34 @@ namespace WMDS.core.data.dao.manager
             List<TaskCacheStatus> taskCacheStatusList = this.GetTaskCacheStatusList();
             // Entries are handed out in list order. The first entry for this device not yet marked
             // Updated is claimed and returned.
-            foreach (TaskCacheStatus dbTaskCacheStatus in taskCacheStatusList)
+            lock (this)
             {
-                if (dbTaskCacheStatus == null)
+                foreach (TaskCacheStatus dbTaskCacheStatus in taskCacheStatusList)
                 {
-                    log.Debug("No dbTaskCacheStatus is on GetNextTaskCacheStatus(deviceUID=" + deviceUID + ")");
-                    continue;
-                }
-
-                if (dbTaskCacheStatus.EqualsDeviceUID(deviceUID))
-                {
-                    if (dbTaskCacheStatus.Updated == false)
+                    if (dbTaskCacheStatus == null)
                     {
-                        // Marking it Updated makes later calls skip this entry until
-                        // AppendTaskCacheStatus replaces it with a fresh entry where Updated is
-                        // false.
-                        dbTaskCacheStatus.UpdatedCount++;
-                        dbTaskCacheStatus.Updated = true;
-                        // The change is made in memory and an updated event is fired, but the
-                        // cache is not saved here.
-                        dbTaskCacheStatus.UpdatedDate = System.DateTime.Now;
+                        log.Debug("No dbTaskCacheStatus is on GetNextTaskCacheStatus(deviceUID=" + deviceUID + ")");
+                        continue;
+                    }
 
-                        // Report UpdatedData
-                        this.FireUpdatedDataEvent(dbTaskCacheStatus);
+                    if (dbTaskCacheStatus.EqualsDeviceUID(deviceUID))
+                    {
+                        if (dbTaskCacheStatus.Updated == false)
+                        {
+                            // Marking it Updated makes later calls skip this entry until
+                            // AppendTaskCacheStatus replaces it with a fresh entry where Updated is
+                            // false.
+                            dbTaskCacheStatus.UpdatedCount++;
+                            dbTaskCacheStatus.Updated = true;
+                            // The change is made in memory and an updated event is fired, but the
+                            // cache is not saved here.
+                            dbTaskCacheStatus.UpdatedDate = System.DateTime.Now;
 
-                        return dbTaskCacheStatus;
+                            // Report UpdatedData
+                            this.FireUpdatedDataEvent(dbTaskCacheStatus);
+
+                            return dbTaskCacheStatus;
+                        }
                     }
                 }
             }
@@ -541,14 +549,17 @@ namespace WMDS.core.data.dao.manager
 
             // Assumes no null entries. A null item here would throw, unlike the loops in
             // GetNextTaskCacheStatus and the count methods.
-            foreach (TaskCacheStatus taskCacheStatus in taskCacheStatusList)
+            lock (this)
             {
-                if ((taskCacheStatus.TaskType == taskType)
-                    && taskCacheStatus.EqualsTaskUID(taskUID)
-                    && taskCacheStatus.EqualsDeviceUID(deviceUID)
-                )
+                foreach (TaskCacheStatus taskCacheStatus in taskCacheStatusList)
                 {
-                    return taskCacheStatus;
+                    if ((taskCacheStatus.TaskType == taskType)
+                        && taskCacheStatus.EqualsTaskUID(taskUID)
+                        && taskCacheStatus.EqualsDeviceUID(deviceUID)
+                    )
+                    {
+                        return taskCacheStatus;
+                    }
                 }
             }
 
@@ -570,10 +581,13 @@ namespace WMDS.core.data.dao.manager
             }
 
             // add TaskCacheStatus
-            this.GetTaskCacheStatusList().Add(taskCacheStatus);
-            // The cache is saved after each add, while the bulk setter and GetNextTaskCacheStatus
-            // do not save.
-            WMDSCacheData.GetInstance().Save(false);
+            lock (this)
+            {
+                this.GetTaskCacheStatusList().Add(taskCacheStatus);
+                // The cache is saved after each add, while the bulk setter and GetNextTaskCacheStatus
+                // do not save.
+                WMDSCacheData.GetInstance().Save(false);
+            }
 
             // Report AddedData
             this.FireAddedDataEvent(taskCacheStatus);
@@ -608,14 +622,17 @@ namespace WMDS.core.data.dao.manager
             {
                 // Save and the deleted event happen only when the remove succeeds, but the method
                 // returns true whenever a match was found.
-                if (this.GetTaskCacheStatusList().Remove(dbTaskCacheStatus))
+                lock (this)
                 {
-                    WMDSCacheData.GetInstance().Save(false);
-
-                    // Report DeletedData Event
-                    if (bFireEvent)
+                    if (this.GetTaskCacheStatusList().Remove(dbTaskCacheStatus))
                     {
-                        this.FireDeletedDataEvent(dbTaskCacheStatus);
+                        WMDSCacheData.GetInstance().Save(false);
+
+                        // Report DeletedData Event
+                        if (bFireEvent)
+                        {
+                            this.FireDeletedDataEvent(dbTaskCacheStatus);
+                        }
                     }
                 }
 
