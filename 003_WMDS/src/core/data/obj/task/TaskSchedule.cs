@@ -271,7 +271,7 @@ namespace WMDS.core.data.obj.task
 
                 // TimeTrigger fires a single time at StartBoundary.
                 td.Triggers.Add(new TimeTrigger { StartBoundary = dDateValue });
-                td.Actions.Add(new ExecAction(@"C:\Users\jdoe.EXAMPLE\Desktop\Release\SkipSetupWizard.exe", null, null));
+                td.Actions.Add(new ExecAction(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SkipSetupWizard.exe"), null, null));
                 // Register the task in the root folder
 
                 ts.RootFolder.RegisterTaskDefinition(name??"", td);
