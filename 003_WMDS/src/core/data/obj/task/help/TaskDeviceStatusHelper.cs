@@ -47,7 +47,8 @@ namespace WMDS.core.data.obj.task.help
             if (taskDevice.DeploymentTotalProgress > 0
                 && taskDevice.DeploymentProgress > 0
                 && taskDevice.DeploymentTotalProgress == taskDevice.DeploymentProgress
-                && taskDevice.DeploymentUsedTimeSpan > TimeSpan.MinValue)
+                && taskDevice.DeploymentUsedTimeSpan > TimeSpan.MinValue
+                && !IsTransferFailed(taskDevice))
                 return true;
 
             return false;
