@@ -121,7 +121,7 @@ namespace WMDS.core.form
             {
                 folderpath = logPath;
             }
-            if (folderpath == null)
+            if (string.IsNullOrEmpty(folderpath))
                 folderpath = WMDSFilePath.GetWMDSPath();
             ZipFiles(folderpath, true, "", "");
             // Pruning runs after zipping, so the archive just written counts toward reserveNum.
