@@ -107,6 +107,7 @@ namespace WMDS.core.form.barcode
 
 			txtCustomServerIP.Text = setting.DeploymentServerBarcodeCustomIP;
 			txtCustomServerPort.Value = setting.DeploymentServerBarcodeCustomPort;
+			SetBarcode();
 		}
 		private bool Save2File(bool bCheck)
 		{
