@@ -161,9 +161,10 @@ namespace WMDS.core.form.barcode
 
         private void cmbEncryptionType_init()
         {
-            if (this.cmbSecurityType.Items.Count == 0)
+            if (this.cmbSecurityType.Items.Count == 0 || this.cmbSecurityType.SelectedItem == null)
             {
                 this.cmbEncryptionType.Items.Clear();
+                return;
             }
             KeyNameItem o = (KeyNameItem)this.cmbSecurityType.SelectedItem;
             this.cmbEncryptionType.Items.Clear();
