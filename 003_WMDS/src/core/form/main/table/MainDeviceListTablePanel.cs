@@ -1102,9 +1102,10 @@ public class MainDeviceListTablePanel : UserControl
     private void dataFilter(int columnIndex)
     {
         // This must run first so that csDic holds an entry for the clicked column's
-        // DataPropertyName.
+        // DataPropertyName, unless it is the selection column, which has no filter.
         GenCsList();
         System.Windows.Forms.DataGridViewColumn c = dataGridViewX1.Columns[columnIndex];
+        if (!csDic.ContainsKey(c.DataPropertyName)) return;
         ColumnFilter columnFilter = new ColumnFilter(csDic[c.DataPropertyName]);
         if (columnFilter.ShowDialog(this) != DialogResult.OK) return;
         csDic[c.DataPropertyName].ColFilter = columnFilter.getResult().Trim();
