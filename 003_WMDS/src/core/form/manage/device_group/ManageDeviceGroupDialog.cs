@@ -220,6 +220,11 @@ namespace WMDS.core.form.manage.device_group
 				dg = (DeviceGroup)cmbDeviceGroup.SelectedItem;
 			}
 
+			if (dg == null)
+			{
+				return;
+			}
+
 			txtDeviceGroupName.Text = dg.DeviceGroupName;
 
 			SetEditingEnabled(false);
