@@ -38,6 +38,7 @@ namespace WMDS.core.form.manage.device_info.data
                 OSVersion = transDevice.OSVersion,
                 DeviceReaderModuleString = transDevice.DeviceReaderModuleString,
                 DeviceKeypadTypeString = transDevice.DeviceKeypadTypeString,
+                Temp = true,
             };
 
         }
