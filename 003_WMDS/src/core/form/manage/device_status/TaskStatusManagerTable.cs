@@ -259,7 +259,8 @@ namespace WMDS.core.form.manage.device_status
                     // Remote desktop rows are dropped when the customer key for remote desktop has
                     // expired, or when the device time is more than 48 hours ahead of now. Their
                     // saved version record is deleted too.
-                    if (dbCloseRemoteDesktop || (transDevice.DeviceDatetime - DateTime.Now).TotalHours > 48)
+                    if (dbCloseRemoteDesktop ||
+                        (transDevice != null && (transDevice.DeviceDatetime - DateTime.Now).TotalHours > 48))
                     {
                         // The grid was cleared above, so this row is not yet in it. The call still
                         // deletes its TaskDeviceVer record.
@@ -984,7 +985,7 @@ namespace WMDS.core.form.manage.device_status
                             .GetTransDevice(td.GetTransDevice().DeviceUID);
 
                         //Is Deploye Version equal device version (transdevice -> deploye version)
-                        if (tdv.DeployeVersion == dbTransDevice.DeviceDeployTaskDeviceDeployeVersion)
+                        if (tdv != null && tdv.DeployeVersion == dbTransDevice.DeviceDeployTaskDeviceDeployeVersion)
                         {
                             td.TaskStatusMessageID = 106;
                             td.DeploymentMessage = m_Language_TaskStatusMessage_TaskDeploySucceeded;
@@ -1010,12 +1011,13 @@ namespace WMDS.core.form.manage.device_status
                         //update status to doployng (test agent and ui version check)
                         //1.transfer succeeded
                         //2.adc task response succeeded
-                        TransDevice dbTransDevice = TransDeviceDAO.GetInstance()
-                            .GetTransDevice(td.GetTransDevice().DeviceUID);
+                        TransDevice trDevice = td.GetTransDevice();
+                        TransDevice dbTransDevice = trDevice == null ? null : TransDeviceDAO.GetInstance()
+                            .GetTransDevice(trDevice.DeviceUID);
 
-                        long WMDSAgentVersion =
+                        long WMDSAgentVersion = dbTransDevice == null ? 0 :
                             VersionInfoHelper.ToVersionInt(dbTransDevice.WMDSAgentVersion);
-                        long MDSClientVersion =
+                        long MDSClientVersion = dbTransDevice == null ? 0 :
                             VersionInfoHelper.ToVersionInt(dbTransDevice.MDSClientVersion);
 
                         //version judge
