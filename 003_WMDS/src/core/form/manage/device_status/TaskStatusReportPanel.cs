@@ -70,6 +70,7 @@ namespace WMDS.core.form.manage.device_status
                 }
                 return;
             }
+            UpdateUI(type, obj);
         }
 
         /// <summary>
