@@ -49,12 +49,12 @@ namespace WMDS.core.form.task.detail
 
         private void chkSerialTransmission_CheckedChanged(object sender, EventArgs e)
         {
-            txtTaskDeviceMaxCount.Enabled = false;
+            txtTaskDeviceMaxCount.Enabled = !chkSerialTransmission.Checked;
         }
 
         private void chkSimultaneousTransmission_CheckedChanged(object sender, EventArgs e)
         {
-            txtTaskDeviceMaxCount.Enabled = true;
+            txtTaskDeviceMaxCount.Enabled = chkSimultaneousTransmission.Checked;
         }
 
         public TaskEditType GetTaskEditType()
