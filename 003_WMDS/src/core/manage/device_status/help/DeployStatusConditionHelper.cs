@@ -80,7 +80,7 @@ namespace WMDS.core.manage.device_status.help
 
                 //Check MDSClientVersion
                 if (DorriLor.commons.help.StringHelper.IsNullOrEmpty(transDevice.MDSClientVersion) ||
-                    transDevice.MDSClientVersion.IndexOf("0.0.0") >= 0)
+                    transDevice.MDSClientVersion.Equals("0.0.0"))
                 {
                     log.Debug("[" + deviceUID + "]Set DeploymentError to true on " +
                         "GetNoErrorTaskDevice()" +
@@ -108,6 +108,7 @@ namespace WMDS.core.manage.device_status.help
                 }
 
                 //OK
+                taskDevice.DeploymentError = false;
                 noErrorCount++;
             }
 
