@@ -203,9 +203,7 @@ namespace WMDS.core.mds_adc
                 case ProjectDescriptionType.ADC:
                     try
                     {
-                        // This branch always reads a Description whatever T is, so the cast works
-                        // only when T is Description.
-                        return (T)(object)JSonFileHelper.Read<Description>(fileNamePath, bEncryped);
+                        return JSonFileHelper.Read<T>(fileNamePath, bEncryped);
                     }
                     catch (Exception ex)
                     {
