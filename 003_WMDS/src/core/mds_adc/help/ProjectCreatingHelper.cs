@@ -66,7 +66,8 @@ namespace WMDS.core.mds_adc.help
         }
 
         /// <summary>
-        /// Returns null when the ADC temp path or the project folder cannot be created. ADC targets
+        /// Returns null when the ADC temp path or the project folder cannot be created, or when the
+        /// agent file is missing from the setup folder. ADC targets
         /// an Android .apk with JSON settings and a reboot. Anything else targets a Windows .cab
         /// with XML settings and no reboot.
         /// </summary>
@@ -147,12 +148,16 @@ namespace WMDS.core.mds_adc.help
                 MDSFileSerializeHelper.OnlySerialize(AutoInstallation, AutoInstallationFilePath);
             }
             // The settings files are added with no device path. Only the agent file gets a device
-            // destination (FilePath). The project results from the returns of these calls are
-            // ignored.
+            // destination (FilePath). The returns of the settings calls are ignored; a missing
+            // agent file makes the method return null.
             AddProjectFileInfo(package, ProjectFileType.Setting, DescriptionFileNamePath, null);
             AddProjectFileInfo(package, ProjectFileType.Setting, AutoInstallationFilePath, null);
 
-            AddProjectFileInfo(package, ProjectFileType.AutoInstallation, autoInstallation2.LocalPath, autoInstallation2.FilePath);
+            if (!AddProjectFileInfo(package, ProjectFileType.AutoInstallation, autoInstallation2.LocalPath, autoInstallation2.FilePath))
+            {
+                log.Info("Cannot find Agent file(" + autoInstallation2.LocalPath + ")!!");
+                return null;
+            }
             var result = new ProjectCreatingResult();
             result.ProjectPath = projectPath;
             result.Description = Description;
