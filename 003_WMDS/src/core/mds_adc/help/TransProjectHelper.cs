@@ -90,7 +90,7 @@ namespace WMDS.core.mds_adc.help
 
             if (projectDescription.Description.TimeSync && !projectDescription.Description.CustomDefine)
             {
-                String nowDateTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+                String nowDateTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
                 package.SyncValue = nowDateTime;
             }
