@@ -48,6 +48,7 @@ namespace WMDS.core.mds_adc.help.mds
                 catch (Exception ex)
                 {
                     log.Warn(StringHelper.Format("[Encrypt] {0} error. {1}", path, ex.ToString()));
+                    throw;
                 }
                 finally
                 {
@@ -117,6 +118,7 @@ namespace WMDS.core.mds_adc.help.mds
         public static void OnlySerialize(object obj, string path)
         {
             FileStream outStream = null;
+            Exception saveError = null;
 
             try
             {
@@ -132,7 +134,8 @@ namespace WMDS.core.mds_adc.help.mds
                     }
                     catch (Exception ex)
                     {
-                        log.Debug(StringHelper.Format("[Save] {0} error. {1}", path, ex.ToString()));
+                        log.Warn(StringHelper.Format("[Save] {0} error. {1}", path, ex.ToString()));
+                        saveError = ex;
                     }
                     finally
                     {
@@ -145,6 +148,11 @@ namespace WMDS.core.mds_adc.help.mds
             catch (Exception ex)
             {
                 log.Warn(StringHelper.Format("[Save] {0} open file fail", path), ex);
+            }
+
+            if (saveError != null)
+            {
+                throw new IOException(StringHelper.Format("[Save] {0} error", path), saveError);
             }
         }
 
