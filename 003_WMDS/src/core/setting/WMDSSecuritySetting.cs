@@ -111,11 +111,10 @@ namespace WMDS.core.setting
         public bool Security_RebootDevice { get; set; }
 
         /// <summary>
-        /// The display name repeats the one above, so both entries show as "Reboot Device" in a
-        /// property grid; the property name is what tells them apart.
+        /// Shown as "Remote Desktop" in a property grid, separate from "Reboot Device" above.
         /// </summary>
         [Category("Security")]
-        [DisplayName("Reboot Device")]
+        [DisplayName("Remote Desktop")]
         public bool Security_RemoteDesktop { get; set; }
 
         [Category("Security")]
