@@ -98,6 +98,8 @@ namespace WMDS.core.system.server.deployment.work
         {
             while (base.m_bRunning)
             {
+                try
+                {
                 log.Info("Start to check deviceConnected");
                 List<TransDevice> transDeviceList = WMDS.core.data.dao.TransDeviceDAO.GetInstance().GetTransDeviceList();
                 if(transDeviceList != null && transDeviceList.Count > 0)
@@ -162,6 +164,11 @@ namespace WMDS.core.system.server.deployment.work
                     }
                 }
                 log.Info("Stop to check deviceConnected");
+                }
+                catch (Exception ex)
+                {
+                    log.Error("Check deviceConnected failed", ex);
+                }
                 // There is a 10 s pause between full passes over the device list.
                 base.SleepWorker(10000);
             }
