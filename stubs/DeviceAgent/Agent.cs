@@ -102,8 +102,7 @@ namespace DeviceAgent
         }
 
         /// <summary>
-        /// Sends the device as a TransDevice frame, head and data at once, then pauses: the server
-        /// reads the data in blocks, so the next frame must not follow it in the same receive.
+        /// Sends the device as a TransDevice frame, head and data at once.
         /// </summary>
         public void SendDevice()
         {
@@ -114,7 +113,6 @@ namespace DeviceAgent
                 byte[] head = Head(2, data.Length);
                 m_Stream.Write(head, 0, head.Length);
                 m_Stream.Write(data, 0, data.Length);
-                Thread.Sleep(200);
             }
         }
 

@@ -221,9 +221,14 @@ namespace WMDS.core.system.server.deployment.work.receiving
             string sDeviceUID = DeviceInfoHelper.GetDeviceUID(m_Device);
             byte[] buffer = new byte[16384];
             int nLength = 0;
+            int nSize = DeploymentPack.TransDataLength - ReceiveCommandDataLength;
+            if (nSize <= 0 || nSize > buffer.Length)
+            {
+                nSize = buffer.Length;
+            }
             try
             {
-                nLength = m_Socket.Receive(buffer, 0, 16384,
+                nLength = m_Socket.Receive(buffer, 0, nSize,
                                             SocketFlags.None);
                 log.Debug("[" + sDeviceUID + "]Receive Command-Data(length["
                         + nLength + "])");
