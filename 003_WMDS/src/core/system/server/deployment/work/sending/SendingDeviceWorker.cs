@@ -380,8 +380,13 @@ namespace WMDS.core.system.server.deployment.work.sending
             results.Task = this.Task;
             results.TransDevice = transDevice;
             int nLength = results.GetLength();
-            // This uses the worker field, so it must not run after Stop has cleared it.
-            m_BackgroundWorker.ReportProgress(nLength, results);
+            // The worker field is read once, since Stop may clear it while the transfer runs.
+            BackgroundWorker worker = m_BackgroundWorker;
+            if (worker == null)
+            {
+                return;
+            }
+            worker.ReportProgress(nLength, results);
         }
 
         public bool IsBusy()
@@ -425,7 +430,8 @@ namespace WMDS.core.system.server.deployment.work.sending
 
         /// <summary>
         /// Exactly one of the Failed or Stopped events is raised when the work ends: Failed when
-        /// any step set m_bFailed, Stopped otherwise, which also covers a successful deployment.
+        /// any step set m_bFailed or DoWork threw, Stopped otherwise, which also covers a
+        /// successful deployment.
         /// </summary>
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs args)
         {
@@ -434,9 +440,13 @@ namespace WMDS.core.system.server.deployment.work.sending
             results.TransDevice = TransDevice;
 
             DeviceInfoHelper.SetDeviceDeploying(TransDevice, false);
-            if (m_bFailed)
+            if (args.Error != null)
             {
-                results.DeviceFailed = m_bFailed;
+                log.Error("[" + DeviceUID + "]SendingDeviceWorker ended with an error.", args.Error);
+            }
+            if (m_bFailed || args.Error != null)
+            {
+                results.DeviceFailed = true;
                 FireSendingDeviceWorkerFailed(results);
             }
             else
