@@ -94,6 +94,9 @@ namespace WMDS.core.system.server.deployment.work.sending
         #region Start Method
 
         private BackgroundWorker m_BackgroundWorker;
+
+        [ThreadStatic]
+        private static BackgroundWorker t_OwnBackgroundWorker;
         /// <summary>
         /// Starts the loop only once. A second call returns false until Stop() has cleared
         /// m_BackgroundWorker. m_bRunning is set before RunWorkerAsync because OnStart exits at
@@ -148,9 +151,12 @@ namespace WMDS.core.system.server.deployment.work.sending
 
             try
             {
-                if (SendingTaskDataList != null)
+                lock (this)
                 {
-                    SendingTaskDataList.Clear();
+                    if (SendingTaskDataList != null)
+                    {
+                        SendingTaskDataList.Clear();
+                    }
                 }
             }
             catch (Exception ex)
@@ -198,8 +204,8 @@ namespace WMDS.core.system.server.deployment.work.sending
                 return;
             }
 
-            // Adds are locked on this instance. The loop in OnStart reads and removes items
-            // without taking this lock.
+            // Adds are locked on this instance. The loop in OnStart and Stop() take the same
+            // lock when they read, remove or clear items.
             lock (this)
             {
                 try
@@ -299,11 +305,19 @@ namespace WMDS.core.system.server.deployment.work.sending
         /// </summary>
         private void OnStart()
         {
-            while (m_bRunning)
+            while (m_bRunning && t_OwnBackgroundWorker == m_BackgroundWorker)
             {
-                if (SendingTaskDataList != null && SendingTaskDataList.Count > 0)
+                bool bHasSendingTaskData = false;
+                lock (this)
                 {
-                    CurrentSendingTaskData = SendingTaskDataList[0];
+                    if (SendingTaskDataList != null && SendingTaskDataList.Count > 0)
+                    {
+                        CurrentSendingTaskData = SendingTaskDataList[0];
+                        bHasSendingTaskData = true;
+                    }
+                }
+                if (bHasSendingTaskData)
+                {
                     if (CurrentSendingTaskData != null)
                     {
                         if (CurrentSendingTaskData.CanStart())
@@ -348,7 +362,10 @@ namespace WMDS.core.system.server.deployment.work.sending
 
                             // Removed by reference rather than by index, because Stop() may
                             // already have cleared the list.
-                            SendingTaskDataList.Remove(CurrentSendingTaskData);
+                            lock (this)
+                            {
+                                SendingTaskDataList.Remove(CurrentSendingTaskData);
+                            }
                         }
 
                         SleepWorker(4000);
@@ -406,7 +423,9 @@ namespace WMDS.core.system.server.deployment.work.sending
         {
             string strDeviceUID = "";
 
-            if (m_BackgroundWorker == null)
+            // The worker field is read once, since Stop may clear it while the loop runs.
+            BackgroundWorker worker = m_BackgroundWorker;
+            if (worker == null)
             {
                 log.Warn("[" + strDeviceUID + "]No BackgroundWorker on ReportProgress(sendingTaskData=" + sendingTaskData + ",stopped=" + stopped.ToString() + ")");
                 return;
@@ -423,7 +442,7 @@ namespace WMDS.core.system.server.deployment.work.sending
             result.TaskStopped = stopped;
             result.Failed = false;
 
-            m_BackgroundWorker.ReportProgress(0, result);
+            worker.ReportProgress(0, result);
         }
 
         #endregion Report
@@ -459,6 +478,7 @@ namespace WMDS.core.system.server.deployment.work.sending
                 log.Warn("DoWork.CurrentThread.Name Error", ex);
             }
             
+            t_OwnBackgroundWorker = sender as BackgroundWorker;
             OnStart();
         }
 
@@ -494,9 +514,17 @@ namespace WMDS.core.system.server.deployment.work.sending
         /// </summary>
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs args)
         {
-            m_bRunning = false;
+            if (sender == m_BackgroundWorker)
+            {
+                m_bRunning = false;
+            }
 
-            SendingTaskResult sourceResult = (SendingTaskResult)args.Result;
+            m_bFailed = (args.Error != null);
+            if (m_bFailed)
+            {
+                log.Error("SendingTaskWorker loop ended with an error.", args.Error);
+            }
+            SendingTaskResult sourceResult = m_bFailed ? null : (SendingTaskResult)args.Result;
 
             SendingTaskResult result = new SendingTaskResult();
             if (sourceResult != null)
@@ -672,8 +700,8 @@ namespace WMDS.core.system.server.deployment.work.sending
         /// <summary>
         /// Loops until every device has either been started or been left in the error list. At most
         /// taskDeployOnceMaxDeviceCount devices run at once. Failed devices are retried only while
-        /// at least one device has started since the last retry. The result is true once the loop
-        /// has run, whatever the outcome on each device.
+        /// at least one device has started and the error list has shrunk since the last retry. The
+        /// result is true once the loop has run, whatever the outcome on each device.
         /// </summary>
         private bool do_SendingTaskData_core(int taskDeployOnceMaxDeviceCount, List<TransDevice> transDeviceList, SendingTaskData sendingTaskData)
         {
@@ -735,6 +763,7 @@ namespace WMDS.core.system.server.deployment.work.sending
 
             int iRan = 0;
             int iErrorRanOkCount = 0;
+            int iLastErrorCount = iTransDeviceListCount;
             SendingDeviceData nextNewRuningSendingDeviceData = null;
             int iSleepTime = 1350;
 
@@ -776,8 +805,9 @@ namespace WMDS.core.system.server.deployment.work.sending
                         {
                             bGoingToRun = false;
                         }
-                        else if (iErrorRanOkCount > 0)
+                        else if (iErrorRanOkCount > 0 && iErrorCount < iLastErrorCount)
                         {
+                            iLastErrorCount = iErrorCount;
                             m_SendingDeviceWorkerDataCache.MoveAllErrorDataToAwaitingSendingDeviceData();
                             iErrorRanOkCount = 0;
                         }
@@ -839,13 +869,13 @@ namespace WMDS.core.system.server.deployment.work.sending
 
                 if (bDeploymentTask)
                 {
-                    // An empty client version, or one containing "0.0.0", means the device has no
+                    // An empty client version, or "0.0.0", means the device has no
                     // usable client. The device is then failed without being sent anything.
                     if (String.IsNullOrEmpty(transDevice.MDSClientVersion))
                     {
                         bMDSClientVersion = true;
                     }
-                    else if (transDevice.MDSClientVersion.IndexOf("0.0.0") >= 0)
+                    else if (transDevice.MDSClientVersion.Equals("0.0.0"))
                     {
                         bMDSClientVersion = true;
                     }
@@ -941,7 +971,7 @@ namespace WMDS.core.system.server.deployment.work.sending
                 iRan++;
                 log.Debug("[Deployment]iRan_count=" + iRan);
 
-            } while (bGoingToRun);
+            } while (bGoingToRun && m_bRunning);
 
             GC.Collect();
             Sleep(5000);
