@@ -60,10 +60,13 @@ namespace WMDS.core.system.server.help
                     if (!process.Start()) return false;
 
                     // 异步读取输出和错误
-                    string output = await process.StandardOutput.ReadToEndAsync();
-                    // stderr is read only after stdout reaches end of stream, so a large amount of
-                    // stderr output could stall the process before stdout closes.
-                    string error = await process.StandardError.ReadToEndAsync();
+                    Task<string> outputTask = process.StandardOutput.ReadToEndAsync();
+                    // stdout and stderr are read together, and the reads are bounded by the timeout.
+                    Task<string> errorTask = process.StandardError.ReadToEndAsync();
+                    Task<string[]> readTask = Task.WhenAll(outputTask, errorTask);
+                    if (await Task.WhenAny(readTask, Task.Delay(TimeoutMs)) != readTask) return false;
+                    string output = outputTask.Result;
+                    string error = errorTask.Result;
                     // 等待进程结束（封装成 Task，设置超时）
                     await Task.Run(() => process.WaitForExit(TimeoutMs));
 
