@@ -5,8 +5,8 @@ using WMDS.core.setting;
 namespace WMDS.core.system.server.help
 {
     /// <summary>
-    /// Reads the socket settings and clamps them into usable ranges. Sizes are configured in MB,
-    /// but each result is the value multiplied by 1024.
+    /// Reads the socket settings and clamps them into usable ranges. Sizes are configured in MB;
+    /// the buffer sizes are the value multiplied by 1024*1024, the data size only by 1024.
     /// </summary>
     public class SocketDataHelper
     {
@@ -14,7 +14,7 @@ namespace WMDS.core.system.server.help
         {
             int receiveBufferSizeMB = AbstractXMLSetting<WMDSSetting>.GetInstance().ReceiveBufferSizeMB;
             // A value of zero or below gives 0, and anything above 1024 is capped at 1024, so the
-            // largest result is 1024*1024.
+            // largest result is 1024*1024*1024.
             if(receiveBufferSizeMB <= 0)
             {
                 receiveBufferSizeMB = 0;
@@ -23,7 +23,7 @@ namespace WMDS.core.system.server.help
             {
                 receiveBufferSizeMB = 1024;
             }
-            return 1024*receiveBufferSizeMB;
+            return 1024*1024*receiveBufferSizeMB;
         }
 
         public static int GetSendBufferSizeByte()
@@ -37,7 +37,7 @@ namespace WMDS.core.system.server.help
             {
                 sendBufferSizeMB = 1024;
             }
-            return 1024*sendBufferSizeMB;
+            return 1024*1024*sendBufferSizeMB;
         }
 
         public static int GetSendDataSizeByte()
