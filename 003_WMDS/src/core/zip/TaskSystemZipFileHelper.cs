@@ -212,6 +212,7 @@ namespace WMDS.core.zip
                 if (string.IsNullOrEmpty(fileFullName))
                 {
                     log.Warn("[" + projectName + "]Can not get path " + fileFullName);
+                    DiscardZip(zipArchive, fs, projectZipFilePath);
                     Synchronize_End(task);
                     return 0;
                 }
@@ -224,18 +225,21 @@ namespace WMDS.core.zip
                 catch (Exception ex)
                 {
                     log.Warn("[" + projectName + "]Get File " + fileFullName, ex);
+                    DiscardZip(zipArchive, fs, projectZipFilePath);
                     Synchronize_End(task);
                     return 0;
                 }
                 if (file == null)
                 {
                     log.Warn("[" + projectName + "]" + file + " is illegal");
+                    DiscardZip(zipArchive, fs, projectZipFilePath);
                     Synchronize_End(task);
                     return 0;
                 }
                 if (!file.Exists)
                 {
                     log.Warn("[" + projectName + "]" + file + " is not existed");
+                    DiscardZip(zipArchive, fs, projectZipFilePath);
                     Synchronize_End(task);
                     return 0;
                 }
@@ -302,8 +306,8 @@ namespace WMDS.core.zip
                 return createdCount;
             }
 
-            // When no file was added, the archive is not disposed here and a partial file can
-            // remain on disk.
+            // When no file was added, the archive is closed and the partial file is removed.
+            DiscardZip(zipArchive, fs, projectZipFilePath);
             Synchronize_End(task);
             return 0;
         }
@@ -364,8 +368,7 @@ namespace WMDS.core.zip
                         catch (Exception ex)
                         {
                             log.Warn("Unzip(zipFile=" + zip_file + ",outPath=" + fileFullPath + " ) Error!!", ex);
-                            // Returning here leaves the archive open, so the zip file stays
-                            // locked.
+                            zipArchive.Dispose();
                             return false;
                         }
                     }
@@ -417,6 +420,33 @@ namespace WMDS.core.zip
 
         }
 
+        private static void DiscardZip(System.IO.Compression.ZipArchive zipArchive, FileStream fs, string zipFilePath)
+        {
+            try
+            {
+                if (zipArchive != null)
+                {
+                    zipArchive.Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Warn("zipArchive(" + zipFilePath + ").Dispose() Error!!", ex);
+            }
+            try
+            {
+                if (fs != null)
+                {
+                    fs.Dispose();
+                }
+                File.Delete(zipFilePath);
+            }
+            catch (Exception ex)
+            {
+                log.Warn("Delete " + zipFilePath, ex);
+            }
+        }
+
         #endregion  
 
         #region UnZip
@@ -458,6 +488,10 @@ namespace WMDS.core.zip
             int extractedFileCount = 0;
             foreach (System.IO.Compression.ZipArchiveEntry zipEntry in zipArchive.Entries)
             {
+                if (string.IsNullOrEmpty(zipEntry.Name))
+                {
+                    continue;
+                }
                 // A target file that already exists makes ExtractToFile throw and aborts the
                 // unpack.
                 string fileFullName = outPath + "\\" + zipEntry.Name;
@@ -467,12 +501,14 @@ namespace WMDS.core.zip
                     FileInfo file = FileHelper.ToFileInfo(fileFullName);
                     string ext = file.Extension;
                     // Strips from the last "_" to the extension, so "a_b_1.cab" becomes "a_b.cab".
-                    // A .cab name with no "_" gives an index of -1, and Substring then throws
-                    // outside any catch.
+                    // A .cab name with no "_" keeps its name.
                     if (ext.ToLower() == ".cab")
                     {
-                        int i = file.FullName.LastIndexOf("_");
-                        fileFullName = file.FullName.Substring(0, i) + ext;
+                        int i = file.Name.LastIndexOf("_");
+                        if (i >= 0)
+                        {
+                            fileFullName = file.DirectoryName + "\\" + file.Name.Substring(0, i) + ext;
+                        }
                     }
                 }
 
@@ -483,6 +519,7 @@ namespace WMDS.core.zip
                 catch (Exception ex)
                 {
                     log.Warn("Unzip(zipFile=" + zipFile + ",outPath=" + outPath + ",bRename=" + bRename + " )", ex);
+                    zipArchive.Dispose();
                     return false;
                 }
                 extractedFileCount++;
