@@ -36,9 +36,9 @@ namespace WMDSReportLib.core.barcode
         /// A character's index in this string is its numeric value, e.g. "A" is 10. Its length
         /// limits indexes to the range 0 to 35.
         /// </summary>
-        private static string _INDEX_DATA = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYT";
+        private static string _INDEX_DATA = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
 
-        private static string _TYPE_DATA = "ABCDEFGHIJKLMNOPQRSTUVWXYT";
+        private static string _TYPE_DATA = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
 
         public const int Barcode_Width = 500;
         public const int Barcode_Height = 90;
