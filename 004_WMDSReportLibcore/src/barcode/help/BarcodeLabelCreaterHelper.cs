@@ -65,6 +65,10 @@ namespace WMDSReportLib.core.barcode.help
             // Count and index are each written as one character, so the reader can only handle as
             // many labels as that single-character form can express.
             string barcodeCount = BarcodeLabelInfo.GetIndexString(dataListSpl.Count);
+            if (barcodeCount == null)
+            {
+                return null;
+            }
 
             int labelIndex = 0;
             foreach (string sD in dataListSpl)
