@@ -34,7 +34,11 @@ namespace WMDSReportLib.core.barcode.help
 
             // SOH判定
             index = index + BarcodeLabelInfo.SOH.Length;
-            // If SOH is near the end of the string, Substring throws instead of returning false.
+            // If SOH is too near the end of the string, the label is not valid.
+            if (data.Length < index + 3)
+            {
+                return false;
+            }
             if (!BarcodeLabelInfo.IsTypeValue(data.Substring(index, 1)))
             {
                 return false;
