@@ -24,7 +24,7 @@ namespace WMDSReportLib.core.barcode.wifi
 
             var wifiBarCodeData = new WiFiBarcodeData();
             wifiBarCodeData.Barcode = brData.Data;
-            // Success starts false and no step here sets it to true.
+            // Success starts false and is set to true once all four fields are read.
             wifiBarCodeData.Success = false;
 
             // Labels of other types are returned with only Barcode filled in.
@@ -47,6 +47,7 @@ namespace WMDSReportLib.core.barcode.wifi
                 wifiBarCodeData.SecurityType = WiFiSecurityTypeHelper.ToWiFiSecurityType(sl[1]);
                 wifiBarCodeData.EncryptionType = WiFiEncryptionTypeHelper.ToWiFiEncryptionType(sl[2]);
                 wifiBarCodeData.NetworkSecurityKey = sl[3];
+                wifiBarCodeData.Success = true;
             }
             catch (Exception)
             {
