@@ -55,6 +55,11 @@ namespace WMDSReportLib.core.help
             }
 
             row.Cells.Add(migraCell.Cell);
+            // Columns covered by a merge still take an index in the row, so each gets an empty cell.
+            for (int i = 0; i < migraCell.Cell.MergeRight; i++)
+            {
+                row.Cells.Add(new Cell());
+            }
             // Every added cell is set to middle alignment, which overrides the VerticalAlignment
             // the caller gave.
             migraCell.Cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
@@ -63,10 +68,10 @@ namespace WMDSReportLib.core.help
         private int GetUsedColumns(Row row)
         {
             int n = 0;
-            foreach (Cell c in row.Cells)
+            for (int i = 0; i < row.Cells.Count; i += 1 + row.Cells[i].MergeRight)
             {
-                // A merged cell counts as 1 + MergeRight columns.
-                n += 1 + c.MergeRight;
+                // A merged cell counts as 1 + MergeRight columns; the cells it covers are skipped.
+                n += 1 + row.Cells[i].MergeRight;
             }
             return n;
         }
