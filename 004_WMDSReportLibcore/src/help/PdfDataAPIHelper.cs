@@ -282,6 +282,9 @@ namespace WMDSReportLib.core.help
             }
 
             var pageWidth = GetPageWidth(section, document);
+            var leftMargin = section.PageSetup.LeftMargin.IsEmpty ? document.DefaultPageSetup.LeftMargin : section.PageSetup.LeftMargin;
+            var rightMargin = section.PageSetup.RightMargin.IsEmpty ? document.DefaultPageSetup.RightMargin : section.PageSetup.RightMargin;
+            pageWidth = (Unit)((float)pageWidth - (float)leftMargin - (float)rightMargin);
             Unit tableWidth = 0;
             foreach (Column col in innerTable.Columns)
             {
@@ -295,7 +298,7 @@ namespace WMDSReportLib.core.help
                 return;
             }
 
-            // For example, a 600pt table on an 842pt page gives 121pt on each side.
+            // For example, a 600pt table in an 842pt-wide area inside the margins gives 121pt on each side.
             var sideWidth = (Unit)(((float)pageWidth - (float)tableWidth) / 2f);
 
             var wrapper = new Table();
