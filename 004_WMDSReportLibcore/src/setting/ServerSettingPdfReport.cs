@@ -72,6 +72,7 @@ namespace WMDSReportLib.core.setting
       PdfDataAPIHelper.AddTitle(_table, GetTitle(), "Title", 30, 20, 1, 2);
       PdfDataAPIHelper.AddTitle(_table, Title_Setting, "Setting", 30, 14, 1, 2);
       PdfDataAPIHelper.AddRow(_table, Title_ServerIP, "Server IP", ServerIP, 24, 12);
+      PdfDataAPIHelper.AddRow(_table, Title_ServerPort, "Server Port", ServerPort.ToString(), 24, 12);
       PdfDataAPIHelper.AddTitle(_table, Title_Barcode, "Barcode", 28, 14, 1, 2);
       //
       MigraTable grid = new MigraTable(new float[] { 1, 4 }, (Unit)((float)pageWidth - 2f));
