@@ -27,6 +27,13 @@ namespace Microsoft.Office.Interop.Excel
         {
             Workbooks = new WorkbooksClass();
         }
+
+        /// <summary>
+        /// Nothing runs beside the program, so there is nothing to end.
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     public class Application : _Application

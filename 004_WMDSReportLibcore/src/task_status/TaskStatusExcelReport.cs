@@ -64,6 +64,7 @@ namespace WMDSReportLib.core.task_status
                 return false;
             } finally {
                 ExcelBook.Close();
+                ExcelApp.Quit();
             }
 
             return true;
