@@ -125,6 +125,15 @@ namespace WMDS.Tests
         }
 
         [Fact]
+        public void FramesSentBackToBackAreEachRead()
+        {
+            Agent agent = Connect("pair-1", "RS50");
+            agent.SendDevice();
+            agent.SendDevice();
+            Assert.True(Wait(() => { lock (m_Server.Events) { return m_Server.Events.FindAll(e => e.DeviceUID == "pair-1" && e.Type == TransDataType.TransDevice).Count == 3; } }));
+        }
+
+        [Fact]
         public void ProjectTaskArrivesWholeAndSucceeds()
         {
             Agent agent = Connect("proj-1", "RS50");

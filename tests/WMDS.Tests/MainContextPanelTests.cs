@@ -1,10 +1,15 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using WMDS.core.data.dao;
+using WMDS.core.data.obj;
 using WMDS.core.data.obj.task;
 using WMDS.core.form.main;
 using WMDS.core.form.main.table;
+using WMDS.core.form.manage.device_group;
+using WMDS.core.form.table;
 using WMDS.core.system.trans.data;
 using Xunit;
 
@@ -82,6 +87,41 @@ namespace WMDS.Tests
                     Assert.DoesNotContain(device, CurrentTable(panel).GetDeviceList());
                 }
             });
+        }
+
+        /// <summary>
+        /// Cancel drops the new group's placeholder; OK saves the group and reloads the list, which
+        /// selects the group of devices in no group again: that group can be neither edited nor
+        /// deleted.
+        /// </summary>
+        [Fact]
+        public void DeviceGroupAddedThroughOK()
+        {
+            Ui.Run(delegate
+            {
+                TransDevice device = new TransDevice { DeviceUID = "group-1", DeviceName = "Device group-1", DeviceModel = "RS50", DeviceOSType = 3 };
+                TransDeviceDAO.GetInstance().AddTransDevice(device);
+                using (ManageDeviceGroupDialog dialog = new ManageDeviceGroupDialog())
+                {
+                    dialog.Show();
+                    Ui.Pump(500);
+                    Press(dialog, "btnAdd_Click");
+                    Press(dialog, "btnCancel_Click");
+                    Press(dialog, "btnAdd_Click");
+                    Ui.Find<Control>(dialog, "txtDeviceGroupName").Text = "Shelf";
+                    Ui.Find<Device2ListSmallPanel>(dialog, "panEditDeviceList").SetSelectedTransDeviceList(new List<TransDevice> { device });
+                    Press(dialog, "btnOK_Click");
+
+                    Assert.Contains(DeviceGroupDAO.GetInstance().GetDeviceGroupList(), g => g.DeviceGroupName == "Shelf" && g.GetTransDeviceUIDList().Contains("group-1"));
+                    Assert.True(((DeviceGroup)Ui.Find<ComboBox>(dialog, "cmbDeviceGroup").SelectedItem).IsNone);
+                    Assert.False(((ButtonItem)typeof(ManageDeviceGroupDialog).GetField("btnEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Enabled);
+                }
+            });
+        }
+
+        private static void Press(Form dialog, string handler)
+        {
+            dialog.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, System.EventArgs.Empty });
         }
     }
 }

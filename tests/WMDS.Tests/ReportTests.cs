@@ -60,7 +60,9 @@ namespace WMDS.Tests
             using (var pdf = PdfDocument.Open(report.FileName))
             {
                 Assert.Equal(1, pdf.NumberOfPages);
-                Assert.Contains("127.0.0.1", string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text)));
+                string words = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
+                Assert.Contains("127.0.0.1", words);
+                Assert.Contains("4668", words);
                 var data = BarcodeLabelReaderHelper.ReadBarcodeData(PdfBarcodes(pdf));
                 Assert.Equal(new[] { "127.0.0.1", "4668" }, data.BarcodeData);
             }

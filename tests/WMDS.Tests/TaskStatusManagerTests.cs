@@ -138,6 +138,15 @@ namespace WMDS.Tests
         }
 
         [Fact]
+        public void ClientVersionHoldingZerosIsDeployed()
+        {
+            Agent agent = Connect("client-10", "10.0.0.1");
+            Deploy("Sample", "client-10");
+            Ui.Until(() => agent.Projects.Contains("Sample"), 60);
+            agent.Close();
+        }
+
+        [Fact]
         public void DeviceRefusedByACheckKeepsItsMessageAndGetsNothing()
         {
             Agent agent = Connect("refused-1", "0.0.0");
