@@ -367,7 +367,7 @@ namespace WMDS.core.form.task
             if (task.GetTaskScheduleStatusType() == TaskScheduleStatusType.On)
             {
                 var message = StringHelper.ToString(WMDSLanguageHelper.GetWMDSLanguage().TaskMessage_TaskScheduleOnMessage);
-                task.TaskStatusMessageID = 0x19A;
+                task.TaskStatusMessageID = (int)TaskStatusMessageIDType.TaskConditionMessage_TaskScheduleOn;
                 task.TaskMessage = message + task.TaskScheduleDate;
             }
             else
