@@ -100,70 +100,70 @@ namespace WMDS.core.system.server.deployment.work
             {
                 try
                 {
-                log.Info("Start to check deviceConnected");
-                List<TransDevice> transDeviceList = WMDS.core.data.dao.TransDeviceDAO.GetInstance().GetTransDeviceList();
-                if(transDeviceList != null && transDeviceList.Count > 0)
-                {
-                    foreach (TransDevice device in transDeviceList)
+                    log.Info("Start to check deviceConnected");
+                    List<TransDevice> transDeviceList = WMDS.core.data.dao.TransDeviceDAO.GetInstance().GetTransDeviceList();
+                    if(transDeviceList != null && transDeviceList.Count > 0)
                     {
-                        if(device == null)
+                        foreach (TransDevice device in transDeviceList)
                         {
-                            log.Info("[]Stop to check connecting[No TransDevice]");
-                            continue;
-                        }
-                        String deviceUID =device.DeviceUID;
-                        // The flag is checked again inside the loop so that Stop takes effect
-                        // partway through a long device list.
-                        if(!base.m_bRunning)
-                        {
-                            return;
-                        }
-                        if(device != null)
-                        {
-                            if(!device.DeviceConnected)
+                            if(device == null)
                             {
-                                log.Info("["+deviceUID+"]Stop to check connecting[DeviceConnected==false]");
+                                log.Info("[]Stop to check connecting[No TransDevice]");
                                 continue;
                             }
-                            // Devices in the middle of deploying or receiving are skipped, so a
-                            // ping does not mix with transfer traffic on the same socket.
-                            if(device.Deploying)
-                            {
-                                log.Info("["+deviceUID+"]Stop to check connecting[Deploying==true]");
-                                continue;
-                            }
-                            if(device.Receiving)
-                            {
-                                log.Info("["+deviceUID+"]Stop to check connecting[Receiving==true]");
-                                continue;
-                            }
-                            // Pings go to the socket of the processor that GetServerProcessorLast
-                            // returns for the device.
-                            ServerProcessor processor =  ServerProcessorList.GetServerProcessorLast(device);
-                            if(processor == null)
-                            {
-                                log.Info("["+deviceUID+"]Stop to check connecting[No ServerProcessor]");
-                                continue;
-                            }
+                            String deviceUID =device.DeviceUID;
+                            // The flag is checked again inside the loop so that Stop takes effect
+                            // partway through a long device list.
                             if(!base.m_bRunning)
                             {
                                 return;
                             }
-
-                            // Agents older than version int 1001007002 are skipped because they
-                            // are treated as not supporting the ping.
-                            if(VersionInfoHelper.ToVersionInt(device.WMDSAgentVersion) < 1001007002L)
+                            if(device != null)
                             {
-                                log.Info("["+deviceUID+"]Stop to check connecting[The agent is not supported]");
-                                continue;
-                            }
+                                if(!device.DeviceConnected)
+                                {
+                                    log.Info("["+deviceUID+"]Stop to check connecting[DeviceConnected==false]");
+                                    continue;
+                                }
+                                // Devices in the middle of deploying or receiving are skipped, so a
+                                // ping does not mix with transfer traffic on the same socket.
+                                if(device.Deploying)
+                                {
+                                    log.Info("["+deviceUID+"]Stop to check connecting[Deploying==true]");
+                                    continue;
+                                }
+                                if(device.Receiving)
+                                {
+                                    log.Info("["+deviceUID+"]Stop to check connecting[Receiving==true]");
+                                    continue;
+                                }
+                                // Pings go to the socket of the processor that GetServerProcessorLast
+                                // returns for the device.
+                                ServerProcessor processor =  ServerProcessorList.GetServerProcessorLast(device);
+                                if(processor == null)
+                                {
+                                    log.Info("["+deviceUID+"]Stop to check connecting[No ServerProcessor]");
+                                    continue;
+                                }
+                                if(!base.m_bRunning)
+                                {
+                                    return;
+                                }
 
-                            System.Net.Sockets.Socket tcpClient = processor.GetSocket();
-                            SocketServerHelper.SendPing(deviceUID,tcpClient);
+                                // Agents older than version int 1001007002 are skipped because they
+                                // are treated as not supporting the ping.
+                                if(VersionInfoHelper.ToVersionInt(device.WMDSAgentVersion) < 1001007002L)
+                                {
+                                    log.Info("["+deviceUID+"]Stop to check connecting[The agent is not supported]");
+                                    continue;
+                                }
+
+                                System.Net.Sockets.Socket tcpClient = processor.GetSocket();
+                                SocketServerHelper.SendPing(deviceUID,tcpClient);
+                            }
                         }
                     }
-                }
-                log.Info("Stop to check deviceConnected");
+                    log.Info("Stop to check deviceConnected");
                 }
                 catch (Exception ex)
                 {
