@@ -185,6 +185,27 @@ namespace WMDS.Tests
             Assert.True(Wait(() => agent.Messages.Count == 1));
         }
 
+        /// <summary>
+        /// A device that connects again while its first connection is still open is sent to on
+        /// the newest.
+        /// </summary>
+        [Fact]
+        public void MessageGoesToTheNewestConnection()
+        {
+            Agent first = Connect("again-1", "RS50");
+            Agent agent = Connect("again-1", "RS50");
+            Assert.True(Wait(() => ServerProcessorList.GetServerProcessorList().FindAll(p => p.GetDevice() != null && p.GetDevice().EqualsDeviceUID("again-1")).Count == 2));
+            Task task = Task.NewTask();
+            task.SetTaskType(TaskType.Message);
+            task.AppendTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice("again-1"));
+            DeploymentPack pack = new DeploymentPack(TransDataType.TransMessage, task);
+            pack.SetTransMessage(new TransMessage());
+
+            Assert.False(Send(task, pack).DeviceFailed);
+            Assert.True(Wait(() => agent.Messages.Count == 1));
+            Assert.Empty(first.Messages);
+        }
+
         [Fact]
         public void DeviceRefusedByLicenceRuleIsNotSentTo()
         {

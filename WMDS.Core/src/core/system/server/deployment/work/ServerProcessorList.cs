@@ -226,8 +226,7 @@ namespace WMDS.core.system.server.deployment.work
         }
 
         /// <summary>
-        /// Despite the name, this stops at the first match, so it returns the same processor as
-        /// GetServerProcessorFirst.
+        /// The last match in the list, the device's most recent connection.
         /// </summary>
         public static ServerProcessor GetServerProcessorLast(String deviceUID)
         {
@@ -253,7 +252,6 @@ namespace WMDS.core.system.server.deployment.work
                     if(transDevice.EqualsDeviceUID(deviceUID))
                     {
                         findProcessor = item;
-                        break;
                     }
                 }
             }
