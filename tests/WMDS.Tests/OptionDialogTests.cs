@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using DorriLor.commons.help.file.setting;
@@ -219,6 +220,31 @@ namespace WMDS.Tests
                 WMDSSetting loaded = new WMDSSetting();
                 Assert.True(loaded.ReLoad());
                 Assert.Equal(autoClear, loaded.AutoClearGeneratedReports);
+            });
+        }
+
+        /// <summary>
+        /// No backup is made while read-only, so checking read-only turns the backup controls off.
+        /// </summary>
+        [Fact]
+        public void ReadOnlyClickedTurnsBackupOff()
+        {
+            Ui.Run(delegate
+            {
+                using (OptionDialog dialog = new OptionDialog())
+                {
+                    dialog.Show();
+                    Ui.Pump(500);
+                    CheckBox readOnly = Ui.Find<CheckBox>(dialog, "chkReadOnly");
+                    Assert.False(readOnly.Checked);
+                    Assert.True(Ui.Find<CheckBox>(dialog, "chkBackUpWMDSData").Enabled);
+
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(readOnly, new object[] { EventArgs.Empty });
+
+                    Assert.True(readOnly.Checked);
+                    Assert.False(Ui.Find<CheckBox>(dialog, "chkBackUpWMDSData").Enabled);
+                    dialog.Close();
+                }
             });
         }
 

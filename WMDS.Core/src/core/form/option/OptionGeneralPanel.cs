@@ -235,9 +235,10 @@ namespace WMDS.core.form.option
 
         private void chkReadOnly_Click(object sender, EventArgs e)
         {
-            // Both the click and double-click handlers apply the same rule: the backup checkbox
-            // and size are enabled exactly while read-only is checked.
-            if (chkReadOnly.Checked)
+            // Both the click and double-click handlers apply Load's rule: the backup checkbox and
+            // size are enabled exactly while read-only is unchecked, since no backup is made while
+            // the program is read-only.
+            if (!chkReadOnly.Checked)
             {
                 this.chkBackUpWMDSData.Enabled = true;
                 this.txtBackUpWMDSDataSize.Enabled = true;
@@ -251,7 +252,7 @@ namespace WMDS.core.form.option
 
         private void chkReadOnly_DoubleClick(object sender, EventArgs e)
         {
-            if (chkReadOnly.Checked)
+            if (!chkReadOnly.Checked)
             {
                 this.chkBackUpWMDSData.Enabled = true;
                 this.txtBackUpWMDSDataSize.Enabled = true;
