@@ -9,6 +9,7 @@ using WMDS.core.data.obj.task;
 using WMDS.core.data.obj.task.type;
 using WMDS.core.form.task;
 using WMDS.core.form.task.type;
+using MidaNor.core.data.dao;
 using Xunit;
 
 namespace WMDS.Tests
@@ -108,6 +109,49 @@ namespace WMDS.Tests
 
                 Assert.Equal(WMDS.core.setting.help.WMDSLanguageHelper.GetWMDSLanguage().TaskDeviceEditDialog_TaskScheduleDateMessage, m_MessageCaption);
                 Assert.Null(TaskDAO.GetInstance().GetTask(task.TaskUID));
+            });
+        }
+
+        /// <summary>
+        /// A stored task whose OK is refused keeps the version records of its task devices.
+        /// </summary>
+        [Fact]
+        public void RefusedEditKeepsVersionRecords()
+        {
+            Ui.Run(delegate
+            {
+                Task task = MessageTask("Refused edit");
+                TaskDevice taskDevice = task.AppendTaskDevice(TaskDevice.NewTaskDevice(TaskEditingTests.Device("ver-1", "RS50", 3)));
+                Assert.True(TaskDAO.GetInstance().AddTask(task));
+                task.TaskSchedule.SetTaskScheduleType(TaskScheduleType.Once_);
+                task.TaskSchedule.Date = task.TaskSchedule.Time = DateTime.Now.AddDays(-1);
+
+                Assert.Equal(DialogResult.Cancel, PressOK(TaskEditType.Update, task, null));
+
+                Assert.NotNull(TaskDeviceVerDAO.GetInstance().GetTaskDeviceVer(taskDevice.TaskDeviceUID));
+            });
+        }
+
+        /// <summary>
+        /// A time stored on an earlier day, for a date of today, keeps its time of day when that is
+        /// still ahead.
+        /// </summary>
+        [Fact]
+        public void TimeFromAnEarlierDayKeptForToday()
+        {
+            Ui.Run(delegate
+            {
+                Task task = MessageTask("Later today");
+                Assert.True(TaskDAO.GetInstance().AddTask(task));
+                DateTime later = DateTime.Now.AddMinutes(30);
+                later = new DateTime(later.Year, later.Month, later.Day, later.Hour, later.Minute, later.Second);
+                task.TaskSchedule.SetTaskScheduleType(TaskScheduleType.Once_);
+                task.TaskSchedule.Date = later.Date;
+                task.TaskSchedule.Time = later.AddDays(-3);
+
+                Assert.Equal(DialogResult.OK, PressOK(TaskEditType.Update, task, null));
+
+                Assert.Equal(later, task.TaskScheduleDate);
             });
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ClosedXML.Excel;
@@ -14,6 +15,8 @@ using WMDS.core.data.obj.task;
 using WMDS.core.data.obj.task.type;
 using WMDS.core.form.manage.device_status;
 using WMDS.core.form.manage.device_status.data;
+using WMDS.core.form.task;
+using WMDS.core.form.task.type;
 using WMDS.core.setting;
 using WMDS.core.setting.help;
 using WMDS.core.system.server.deployment.work.sending;
@@ -213,6 +216,31 @@ namespace WMDS.Tests
             Ui.Until(() => agent.Projects.Contains("Sample"), 20);
             Assert.DoesNotContain(TaskCacheStatusManagerDAO.GetInstance().GetTaskCacheStatusList(), c => c.DeviceUID == "retry-1");
             agent.Close();
+        }
+
+        /// <summary>
+        /// A deployed task renamed, through the task dialog, to the name that rows of a deleted
+        /// task carry leaves those rows in place.
+        /// </summary>
+        [Fact]
+        public void RenamedTaskLeavesRowsOfTheNameItTakes()
+        {
+            TransDeviceDAO.GetInstance().AddTransDevice(new TransDevice { DeviceUID = "rename-1", DeviceName = "rename-1", DeviceModel = "RS50", DeviceOSType = 3, Allowed = true });
+            TransDeviceDAO.GetInstance().AddTransDevice(new TransDevice { DeviceUID = "rename-2", DeviceName = "rename-2", DeviceModel = "RS50", DeviceOSType = 3, Allowed = true });
+            Task old = Deploy("Sample", "rename-1");
+            TaskDAO.GetInstance().DeleteTask(old);
+            Task task = Deploy("Sample", "rename-2");
+            Ui.Run(delegate
+            {
+                TaskEditDialog dialog = new TaskEditDialog();
+                dialog.SetTaskEditType(TaskEditType.Update);
+                dialog.SetTask(task);
+                ((TextBox)dialog.Controls.Find("txtTaskName", true)[0]).Text = old.TaskName;
+                typeof(TaskEditDialog).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            });
+
+            Assert.NotNull(Ui.Run(() => Row(old, "rename-1")));
         }
 
         [Fact]

@@ -70,7 +70,8 @@ namespace WMDS.core.form.task
 
             // This runs before GetUpdatedTask, which clears and rebuilds the device list, so the
             // old devices are still there to find their version records. Only the first matching
-            // record per device is deleted.
+            // record per device is noted; the noted records are deleted once the task is stored.
+            var oldTaskDeviceVerList = new List<MidaNor.core.data.obj.task.TaskDeviceVer>();
             if(Origianl_task != null)
             {
                 foreach (TaskDevice taskdevice in Origianl_task.GetTaskDeviceList())
@@ -80,11 +81,7 @@ namespace WMDS.core.form.task
                     {
                         if (TaskDeviceVer.TaskDeviceUID.Equals(taskdevice.TaskDeviceUID) && TaskDeviceVer.DeviceUID.Equals(taskdevice.DeviceUID))
                         {
-                            TaskDeviceVerDAO.GetInstance().DeleteTaskDeviceVer(TaskDeviceVer);
-
-                            // save changes
-                            WMDSData.GetInstance().SaveEx(false);
-
+                            oldTaskDeviceVerList.Add(TaskDeviceVer);
                             break;
                         }
                     }
@@ -226,6 +223,8 @@ namespace WMDS.core.form.task
 					}
 				}
 
+				oldTaskDeviceVerList.ForEach(TaskDeviceVerDAO.GetInstance().DeleteTaskDeviceVer);
+
 				// save changes
 				WMDSData.GetInstance().SaveEx(true);
 
@@ -248,7 +247,7 @@ namespace WMDS.core.form.task
         {
             IList<TaskDevice> taskdevicelist = task.TaskDeviceList;
             TaskStatusManagerDialog taskManagerDlg = TaskStatusManagerDialog.GetInstance();
-			taskManagerDlg.Delete_TaskDevice(task, task.TaskName);
+			taskManagerDlg.Delete_TaskDevice(task, Original_TaskName);
         }
 
 

@@ -455,9 +455,10 @@ namespace WMDS.core.form.task.detail
         }
 
         /// <summary>
-        /// Runs only when the paired date is today: if the time is earlier than now plus 5 minutes
-        /// it is raised to that. For example, at 14:00 a time of 13:50 becomes 14:05. Any other
-        /// date, past or future, leaves the time unchanged.
+        /// Runs only when the paired date is today: if the time of day is earlier than now plus 5
+        /// minutes it is raised to that, whatever day the time value itself carries. For example,
+        /// at 14:00 a time of 13:50 becomes 14:05. Any other date, past or future, leaves the time
+        /// unchanged.
         /// </summary>
         private void ValueChanged(DateTimeInput dtDate, DateTimeInput dtTime)
         {
@@ -482,7 +483,7 @@ namespace WMDS.core.form.task.detail
             // The 5-minute margin is counted from the current clock, not from the time already
             // entered.
             now = now.AddMinutes(5);
-            if (dtTime.Value < now)
+            if (date.Date + dtTime.Value.TimeOfDay < now)
             {
                 dtTime.Value = now;
                 return;
