@@ -90,7 +90,7 @@ namespace WMDS.core.agent
             }
 
             //zip in wmdsAgentPath
-            if (CreateSetupFile(wmdsAgentPath, wmdsWindowsAgentName + ".zip") == false)
+            if (CreateSetupFile(wmdsAgentPath, wmdsWindowsAgentName + ".zip", WMDSProductFactory.GetProductWindowsAgentStream()) == false)
             {
                 log.Debug("Cannot create " + wmdsWindowsAgentName + ".zip!!");
                 return false;
@@ -129,7 +129,7 @@ namespace WMDS.core.agent
             }
 
             //zip in wmdsAgentPath   
-            if (CreateSetupFile(wmdsAgentPath, wmdsAndroidAgentName + ".zip") == false)
+            if (CreateSetupFile(wmdsAgentPath, wmdsAndroidAgentName + ".zip", WMDSProductFactory.GetProductAndroidAgentStream()) == false)
             {
                 log.Debug("Cannot create " + wmdsAndroidAgentName + ".zip!!");
                 return false;
@@ -230,14 +230,13 @@ namespace WMDS.core.agent
             return File.Exists(wmdsAgentPath + "\\" + fileName);
         }
         
-        private static bool CreateSetupFile(string filePath, string fileName)
+        private static bool CreateSetupFile(string filePath, string fileName, System.IO.Stream setupStream)
         {
             // Example: folder C:\a and name X.zip give C:\a\X.zip.
             String full_file_name = filePath + "\\" + fileName;
 
             try
             {
-                System.IO.Stream setupStream = WMDSProductFactory.GetProductAndroidAgentStream();
                 if (setupStream == null)
                 {
                     return false;
