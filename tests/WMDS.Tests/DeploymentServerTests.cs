@@ -175,14 +175,19 @@ namespace WMDS.Tests
         public void MessageTaskArrives()
         {
             Agent agent = Connect("msg-1", "RS50");
+
+            Assert.False(SendMessage("msg-1").DeviceFailed);
+            Assert.True(Wait(() => agent.Messages.Count == 1));
+        }
+
+        private SendingDeviceResult SendMessage(string uid)
+        {
             Task task = Task.NewTask();
             task.SetTaskType(TaskType.Message);
-            task.AppendTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice("msg-1"));
+            task.AppendTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice(uid));
             DeploymentPack pack = new DeploymentPack(TransDataType.TransMessage, task);
             pack.SetTransMessage(new TransMessage());
-
-            Assert.False(Send(task, pack).DeviceFailed);
-            Assert.True(Wait(() => agent.Messages.Count == 1));
+            return Send(task, pack);
         }
 
         /// <summary>
@@ -195,13 +200,8 @@ namespace WMDS.Tests
             Agent first = Connect("again-1", "RS50");
             Agent agent = Connect("again-1", "RS50");
             Assert.True(Wait(() => ServerProcessorList.GetServerProcessorList().FindAll(p => p.GetDevice() != null && p.GetDevice().EqualsDeviceUID("again-1")).Count == 2));
-            Task task = Task.NewTask();
-            task.SetTaskType(TaskType.Message);
-            task.AppendTaskDevice(TransDeviceDAO.GetInstance().GetTransDevice("again-1"));
-            DeploymentPack pack = new DeploymentPack(TransDataType.TransMessage, task);
-            pack.SetTransMessage(new TransMessage());
 
-            Assert.False(Send(task, pack).DeviceFailed);
+            Assert.False(SendMessage("again-1").DeviceFailed);
             Assert.True(Wait(() => agent.Messages.Count == 1));
             Assert.Empty(first.Messages);
         }

@@ -67,9 +67,9 @@ namespace WMDS.core.mds_adc.help
 
         /// <summary>
         /// Returns null when the ADC temp path or the project folder cannot be created, or when the
-        /// agent file is missing from the setup folder. ADC targets
-        /// an Android .apk with JSON settings and a reboot. Anything else targets a Windows .cab
-        /// with XML settings and no reboot.
+        /// agent file is missing from the setup folder. ADC targets an Android .apk with JSON
+        /// settings and a reboot. Anything else targets a Windows .cab with XML settings and no
+        /// reboot.
         /// </summary>
         public static ProjectCreatingResult CreateAgentInstallationProject(ProjectDescriptionType projectType)
         {

@@ -869,8 +869,8 @@ namespace WMDS.core.system.server.deployment.work.sending
 
                 if (bDeploymentTask)
                 {
-                    // An empty client version, or "0.0.0", means the device has no
-                    // usable client. The device is then failed without being sent anything.
+                    // An empty client version, or "0.0.0", means the device has no usable client.
+                    // The device is then failed without being sent anything.
                     if (String.IsNullOrEmpty(transDevice.MDSClientVersion))
                     {
                         bMDSClientVersion = true;
